@@ -1,0 +1,26 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace ASPBankPassbook
+{
+    public partial class ForgetPassword : System.Web.UI.Page
+    {
+        protected void Page_Load(object sender, EventArgs e)
+        {
+
+        }
+
+        protected void btnValidate_Click(object sender, EventArgs e)
+        {
+        }
+
+        protected void btnGenerate_Click(object sender, EventArgs e)
+        {
+        }
+    }
+}

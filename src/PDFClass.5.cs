@@ -1,0 +1,20 @@
+using ASPBankPassbook;
+using iTextSharp.text.pdf;
+using iTextSharp.text;
+using System.Drawing.Printing;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.HtmlControls;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+
+namespace ASPBankPassbook
+{
+    public class PDFClass
+    {
+        public PDFClass()
+        {
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace ASPBankPassbook
+{
+    public partial class TermsConditions
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}

@@ -1,0 +1,17 @@
+using System.Web.UI.WebControls;
+
+namespace ASPBankPassbook
+{
+    public partial class home
+    {
+        protected Label lblName;
+        protected Button btnAccount;
+        protected Label lblAccountCount;
+        protected Label TotalActiveCount;
+        protected Label TotalDeactiveCount;
+        protected Panel pnlCountBlock;
+        protected Label lblActiveUser;
+        protected Label lblRejectUser;
+        protected Label lblExpiredUser;
+    }
+}

@@ -1,0 +1,7 @@
+namespace ASPBankPassbook
+{
+    public partial class policy
+    {
+        protected global::System.Web.UI.HtmlControls.HtmlForm form1;
+    }
+}
