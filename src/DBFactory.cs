@@ -1,7 +1,8 @@
 using System.Data.SqlClient;
 using System.Web;
+using ASPBankPassbook;
 
-namespace ASPBankPassbook
+namespace MCPG.CCA.BLL.DataAccess
 {
     public sealed class DBFactory
     {

@@ -215,8 +215,8 @@ namespace ASPBankPassbook
 
                 if (objClass.UserInsertUpdate(objEntity) > 0)
                 {
-                    ClearData();
                     lblMsg.Text = "Your account created successfully. Your Username : " + HttpUtility.HtmlEncode(txtUserName.Text) + " and Password : " + HttpUtility.HtmlEncode(txtPassword.Text);
+                    ClearData();
                     ScriptManager.RegisterStartupScript(this, this.GetType(), "Pop", "ShowPopup();", true);
 
                 }

@@ -9,7 +9,7 @@ using System.Web;
 
 namespace ASPBankPassbook
 {
-    public class PDFClass
+    public partial class PDFClass
     {
         public void createSBIPDFUrl(newEntryEntity entity)
         {

@@ -10,7 +10,7 @@ namespace ASPBankPassbook
     /// <summary>
     /// Writes passbook front pages as PDF files with iTextSharp.
     /// </summary>
-    public class PDFClass
+    public partial class PDFClass
     {
         #region Create IndusInd Bank PDF
         /// <summary>

@@ -13,7 +13,7 @@ namespace ASPBankPassbook
     /// Lays out the passbook front page as a fixed set of single-row tables over a background
     /// image.
     /// </summary>
-    public class PDFClass
+    public partial class PDFClass
     {
         #region Download in PassBook
 

@@ -11,10 +11,15 @@ using System.Web.UI.WebControls.WebParts;
 
 namespace ASPBankPassbook
 {
-    public class PDFClass
+    public partial class PDFClass
     {
         public PDFClass()
         {
+        }
+
+        public void createWithLogoINDUSPDFUrl(newEntryEntity entity)
+        {
+            createINDUSPDFUrl(entity);
         }
     }
 }

@@ -9,7 +9,7 @@ namespace ASPBankPassbook
     /// <summary>
     /// Lays out a passbook front page as a stack of borderless one-row tables in bold 10pt Courier.
     /// </summary>
-    public class PDFClass
+    public partial class PDFClass
     {
         /// <summary>
         /// Writes the passbook front page for entity to Sample-PDF-File.pdf in the application root

@@ -1,0 +1,164 @@
+using System.Net;
+using System.Net.Http.Headers;
+using System.Text.RegularExpressions;
+using Xunit;
+
+namespace ASPBankPassbook.Tests;
+
+// Drives the started site as a browser does: GET a page, post it back with every input it
+// rendered, follow redirects, keep the session cookie.
+public class Browser
+{
+    public const string Site = "http://127.0.0.1:8080/";
+    public const string AdminPassword = "admin@123";
+
+    readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Site) };
+
+    public string Html { get; private set; }
+    public Uri Url { get; private set; }
+
+    public string Text => WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(Html, "<script.*?</script>", "", RegexOptions.Singleline), "<[^>]+>", " "));
+
+    // The last alert() that the page's startup script raises.
+    public string Alert => Regex.Matches(Html, @"alert\('((?:[^'\\]|\\.)*)'\)").LastOrDefault()?.Groups[1].Value;
+
+    public async Task<Browser> Get(string page)
+    {
+        return await Load(await http.GetAsync(page));
+    }
+
+    // Posts the page back; fields and files are named by control ID.
+    public async Task<Browser> Post(Dictionary<string, string> fields, params (string id, string fileName, byte[] content)[] files)
+    {
+        Dictionary<string, string> form = Inputs();
+        foreach (KeyValuePair<string, string> field in fields)
+        {
+            form[NameOf(field.Key)] = field.Value;
+        }
+        MultipartFormDataContent content = new MultipartFormDataContent();
+        foreach (KeyValuePair<string, string> field in form)
+        {
+            content.Add(new StringContent(field.Value), field.Key);
+        }
+        foreach (var file in files)
+        {
+            ByteArrayContent bytes = new ByteArrayContent(file.content);
+            bytes.Headers.ContentType = new MediaTypeHeaderValue("application/octet-stream");
+            content.Add(bytes, NameOf(file.id), file.fileName);
+        }
+        return await Load(await http.PostAsync(Url, content));
+    }
+
+    public Task<Browser> Click(string buttonId)
+    {
+        return Post(new Dictionary<string, string> { [buttonId] = "x" });
+    }
+
+    // A LinkButton posts back through __doPostBack with its name as the event target.
+    public Task<Browser> ClickLink(string linkId, string argument = "")
+    {
+        string target = Regex.Match(Html, @"__doPostBack\(&#39;([^&]*\$" + Regex.Escape(linkId) + @")&#39;,&#39;" + Regex.Escape(argument) + "&#39;").Groups[1].Value;
+        Assert.False(string.IsNullOrEmpty(target), "no link " + linkId);
+        return Post(new Dictionary<string, string> { ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = argument });
+    }
+
+    public async Task<string> Download(string path)
+    {
+        return await http.GetStringAsync(path);
+    }
+
+    public async Task<byte[]> DownloadBytes(string path)
+    {
+        return await http.GetByteArrayAsync(path);
+    }
+
+    public async Task<string> PostJson(string path, string json)
+    {
+        HttpResponseMessage response = await http.PostAsync(path, new StringContent(json, System.Text.Encoding.UTF8, "application/json"));
+        return await response.Content.ReadAsStringAsync();
+    }
+
+    public string Value(string id)
+    {
+        Match input = Regex.Match(Html, "<input[^>]*id=\"(?:[^\"]*_)?" + Regex.Escape(id) + "\"[^>]*>");
+        return WebUtility.HtmlDecode(Regex.Match(input.Value, "value=\"([^\"]*)\"").Groups[1].Value);
+    }
+
+    public string NameOf(string id)
+    {
+        if (id.StartsWith("__"))
+        {
+            return id;
+        }
+        Match name = Regex.Match(Html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"");
+        Assert.True(name.Success, "no control " + id + " on " + Url);
+        return name.Groups[1].Value;
+    }
+
+    async Task<Browser> Load(HttpResponseMessage response)
+    {
+        Html = await response.Content.ReadAsStringAsync();
+        Url = response.RequestMessage.RequestUri;
+        Assert.True(response.IsSuccessStatusCode, $"{(int)response.StatusCode} at {Url}: {Text}");
+        return this;
+    }
+
+    Dictionary<string, string> Inputs()
+    {
+        Dictionary<string, string> form = new Dictionary<string, string>();
+        foreach (Match input in Regex.Matches(Html, "<input[^>]*>"))
+        {
+            string type = Attribute(input.Value, "type") ?? "text";
+            string name = Attribute(input.Value, "name");
+            bool isChoice = type == "checkbox" || type == "radio";
+            if (name == null || type == "submit" || type == "button" || type == "image" || type == "file" || (isChoice && !input.Value.Contains("checked")))
+            {
+                continue;
+            }
+            form[name] = Attribute(input.Value, "value") ?? (isChoice ? "on" : "");
+        }
+        foreach (Match select in Regex.Matches(Html, "<select[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+        {
+            MatchCollection options = Regex.Matches(select.Groups[2].Value, "<option([^>]*)>");
+            Match chosen = options.FirstOrDefault(option => option.Value.Contains("selected")) ?? options.FirstOrDefault();
+            if (chosen != null)
+            {
+                form[WebUtility.HtmlDecode(select.Groups[1].Value)] = Attribute(chosen.Value, "value") ?? "";
+            }
+        }
+        foreach (Match area in Regex.Matches(Html, "<textarea[^>]*name=\"([^\"]+)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+        {
+            form[WebUtility.HtmlDecode(area.Groups[1].Value)] = WebUtility.HtmlDecode(area.Groups[2].Value.TrimStart('\r', '\n'));
+        }
+        return form;
+    }
+
+    static string Attribute(string tag, string name)
+    {
+        Match value = Regex.Match(tag, "\\s" + name + "=\"([^\"]*)\"");
+        return value.Success ? WebUtility.HtmlDecode(value.Groups[1].Value) : null;
+    }
+
+    // Logs in at the login page and lands wherever the site sends the user.
+    public async Task<Browser> LogIn(string userName, string password)
+    {
+        await Get("index.aspx");
+        return await Post(new Dictionary<string, string> { ["txtUserName"] = userName, ["txtPassword"] = password, ["btnLogin"] = "Login" });
+    }
+
+    // Registers a new user at NewUser.aspx and returns its user name.
+    public async Task<string> Register(string bankPrint = "SBI")
+    {
+        string userName = "u" + Guid.NewGuid().ToString("N").Substring(0, 10);
+        await Get("NewUser.aspx");
+        await Post(new Dictionary<string, string>
+        {
+            ["txtUserName"] = userName, ["txtPassword"] = "pass1", ["txtFirstName"] = "Ravi", ["txtLastName"] = "Kumar",
+            ["txtMobileNumber"] = "9" + Random.Shared.Next(100000000, 999999999),
+            ["txtEmailId"] = userName + "@mail.example", ["ddlBankPrint"] = bankPrint, ["txtBranchName"] = "MAIN BRANCH",
+            ["txtBranchAddress"] = "1 STATION ROAD*TOWN*DISTRICT", ["txtBranchCode"] = "0001", ["txtIFSCCode"] = "BANK0000001",
+            ["txtMICRCode"] = "700000001", ["btnLogin"] = "Register",
+        });
+        return userName;
+    }
+}
