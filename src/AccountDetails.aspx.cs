@@ -277,6 +277,7 @@ namespace ASPBankPassbook
                 account.BankPrint = Convert.ToString((row.FindControl("lblDtlCustBankPrint") as Label).Text);
                 account.SpouseName = Convert.ToString((row.FindControl("lblDtlSpouseName") as Label).Text);
                 account.SpouceAadhaarNo = Convert.ToString((row.FindControl("lblDtlSpouceAadharNo") as Label).Text);
+                account.Gender = Convert.ToString((row.FindControl("lblDtlCustGender") as Label).Text);
                 if (account.BankPrint == "SBI")
                 {
                     obj.createSBIPDFUrl(account);
@@ -290,8 +291,8 @@ namespace ASPBankPassbook
                     obj.createINDUSPDFUrl(account);
                 }
                 StringBuilder iframestring = new StringBuilder();
-                iframestring.Append("<iframe src='https://docs-host.example/Sample-PDF-File.pdf'");
-                iframestring.Append("width='100%' height='600px'");
+                iframestring.Append("<iframe src='Sample-PDF-File.pdf'");
+                iframestring.Append(" width='100%' height='600px'>");
                 iframestring.Append("</iframe>");
                 iFrame.InnerHtml = iframestring.ToString();
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "Pop", "ShowPDFPopup();", true);
@@ -344,8 +345,8 @@ namespace ASPBankPassbook
                     obj.createWithLogoINDUSPDFUrl(account);
                 }
                 StringBuilder iframestring = new StringBuilder();
-                iframestring.Append("<iframe src='https://docs-host.example/Sample-PDF-File.pdf'");
-                iframestring.Append("width='100%' height='600px'");
+                iframestring.Append("<iframe src='Sample-PDF-File.pdf'");
+                iframestring.Append(" width='100%' height='600px'>");
                 iframestring.Append("</iframe>");
                 iFrame.InnerHtml = iframestring.ToString();
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "Pop", "ShowPDFPopup();", true);

@@ -241,7 +241,7 @@ namespace ASPBankPassbook
                 }
 
                StringBuilder strBuilder = new StringBuilder();
-                strBuilder.Append("<iframe src='https://portal.example/Sample-PDF-File.pdf'");
+                strBuilder.Append("<iframe src='Sample-PDF-File.pdf'");
                 strBuilder.Append(" width='100%' height='600px'>");
                 strBuilder.Append("</iframe>");
                 iFrame.InnerHtml = strBuilder.ToString();
@@ -301,7 +301,7 @@ namespace ASPBankPassbook
                 }
 
                 StringBuilder strBuilder = new StringBuilder();
-                strBuilder.Append("<iframe src='https://portal.example/Sample-PDF-File.pdf'");
+                strBuilder.Append("<iframe src='Sample-PDF-File.pdf'");
                 strBuilder.Append(" width='100%' height='600px'>");
                 strBuilder.Append("</iframe>");
                 iFrame.InnerHtml = strBuilder.ToString();

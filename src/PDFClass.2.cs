@@ -59,7 +59,7 @@ namespace ASPBankPassbook
             // name is fixed and FileMode.Create replaces it, so each call overwrites the file from
             // the previous call. The stream is opened before the try block, so a failure to open
             // the file reaches the caller directly.
-            PdfWriter.GetInstance(document, new FileStream(folderPath, FileMode.Create));
+            PdfWriter.GetInstance(document, new FileStream(folderPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             document.Open();
             try
             {

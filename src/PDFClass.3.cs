@@ -95,7 +95,7 @@ namespace ASPBankPassbook
             iTextSharp.text.Document doc = new Document(PageSize.A4, 10f, 10f, 310f, 0);
             // GetInstance attaches the writer to doc. The variable is not used again, but the call
             // must come before doc.Open or nothing reaches the file.
-            PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(outputFileName, FileMode.Create));
+            PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(outputFileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             doc.Open();
             // Image coordinates are in points from the bottom-left corner and do not move the
             // table flow. This logo sits at y = 335, inside the area the tables flow through. Both

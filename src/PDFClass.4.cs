@@ -116,7 +116,7 @@ namespace ASPBankPassbook
             // the page edge.
             Document doc = new Document(PageSize.A4, 10, 10, 292, 0);
 
-            PdfWriter pdfWriter = PdfWriter.GetInstance(doc, new FileStream(filename, System.IO.FileMode.Create));
+            PdfWriter pdfWriter = PdfWriter.GetInstance(doc, new FileStream(filename, System.IO.FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
 
             // Open the document for writing
             doc.Open();

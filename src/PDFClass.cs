@@ -130,7 +130,7 @@ namespace ASPBankPassbook
             // FileMode.Create replaces an existing file. This line and doc.Open run before the
             // try, so a locked or unwritable path throws straight to the caller. The 272pt top
             // margin leaves the upper part of the page blank, and the first row starts below it.
-            PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(strFileHTTP, FileMode.Create));
+            PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(strFileHTTP, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             doc.Open();
             try
             {

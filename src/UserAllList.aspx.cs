@@ -311,6 +311,10 @@ namespace ASPBankPassbook
             populateGrid(txtSearchAccount.Text);
         }
 
+        protected void gv_UserDetails_RowDeleting(object sender, GridViewDeleteEventArgs e)
+        {
+        }
+
         protected void gv_UserDetails_RowDataBound(object sender, GridViewRowEventArgs e)
         {
             if (Convert.ToInt32(((UserEntity)Session["userInfo"]).ExtraCondition) == 1)

@@ -155,9 +155,17 @@ BEGIN
     RETURN changed;
 END $$;
 
+-- Users with the counts of their accounts, in all and this month.
+CREATE OR REPLACE VIEW sybedex.userlist AS
+    SELECT u.*,
+        (SELECT count(*) FROM sybedex.allaccount a WHERE a.createdby = u.username AND NOT a.iscancel)::integer AS accountcount,
+        (SELECT count(*) FROM sybedex.allaccount a WHERE a.createdby = u.username AND NOT a.iscancel
+            AND date_trunc('month', a.createdon) = date_trunc('month', now()))::integer AS monthlycount
+    FROM sybedex.users u;
+
 CREATE OR REPLACE FUNCTION sybedex.user_search(username varchar, searchtext varchar)
-RETURNS SETOF sybedex.users LANGUAGE sql AS $$
-    SELECT u.* FROM sybedex.users u
+RETURNS SETOF sybedex.userlist LANGUAGE sql AS $$
+    SELECT u.* FROM sybedex.userlist u
     WHERE NOT u.isadmin AND u.username <> coalesce($1, '')
       AND (coalesce($2, '') = '' OR concat_ws(' ', u.username, u.firstname, u.lastname, u.mobilenumber, u.emailid) ILIKE '%' || $2 || '%')
     ORDER BY u.id DESC
@@ -165,17 +173,17 @@ $$;
 
 -- Approved (or waiting) users, but the rejected ones and the caller.
 CREATE OR REPLACE FUNCTION sybedex.user_getlist(imgurl varchar, searchtext varchar, isapprove boolean, username varchar)
-RETURNS SETOF sybedex.users LANGUAGE sql AS $$
+RETURNS SETOF sybedex.userlist LANGUAGE sql AS $$
     SELECT s.* FROM sybedex.user_search($4, $2) s WHERE s.isapproved = $3 AND NOT s.isreject
 $$;
 
 CREATE OR REPLACE FUNCTION sybedex.user_getrejectlist(imgurl varchar, searchtext varchar, username varchar)
-RETURNS SETOF sybedex.users LANGUAGE sql AS $$
+RETURNS SETOF sybedex.userlist LANGUAGE sql AS $$
     SELECT s.* FROM sybedex.user_search($3, $2) s WHERE s.isreject
 $$;
 
 CREATE OR REPLACE FUNCTION sybedex.user_getextraconditionlist(imgurl varchar, searchtext varchar, username varchar)
-RETURNS SETOF sybedex.users LANGUAGE sql AS $$
+RETURNS SETOF sybedex.userlist LANGUAGE sql AS $$
     SELECT s.* FROM sybedex.user_search($3, $2) s WHERE s.extracondition = 1 AND NOT s.isreject
 $$;
 
