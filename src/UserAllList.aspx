@@ -24,7 +24,7 @@
                 <asp:LinkButton ID="lnkBtnSearch" runat="server" Text="Search" OnClick="lnkBtnSearch_Click" />
                 | <asp:LinkButton ID="lnkPopAddUser" runat="server" Text="Add User" OnClick="lnkPopAddUser_Click" />
             </p>
-            <asp:GridView ID="gv_UserDetails" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="10" OnRowCommand="gv_UserDetails_RowCommand" OnRowDataBound="gv_UserDetails_RowDataBound" OnPageIndexChanging="gv_UserDetails_PageIndexChanging" OnRowDeleting="gv_UserDetails_RowDeleting">
+            <asp:GridView ID="gv_UserDetails" runat="server" AutoGenerateColumns="false" AllowPaging="true" PageSize="10" OnRowCommand="gv_UserDetails_RowCommand" OnRowDataBound="gv_UserDetails_RowDataBound" OnPageIndexChanging="gv_UserDetails_PageIndexChanging">
                 <Columns>
                     <asp:TemplateField HeaderText="Id">
                         <ItemTemplate>

@@ -109,7 +109,7 @@ namespace ASPBankPassbook
                 if (x > 0)
                 {
                     populateGrid(string.Empty);
-                    ScriptManager.RegisterStartupScript(this, this.GetType(), "Pop", "alert('User delete successfully....');", true);
+                    Response.Redirect("UserAllList.aspx");
                 }
                 else
                 {
@@ -309,10 +309,6 @@ namespace ASPBankPassbook
         {
             gv_UserDetails.PageIndex = e.NewPageIndex;
             populateGrid(txtSearchAccount.Text);
-        }
-
-        protected void gv_UserDetails_RowDeleting(object sender, GridViewDeleteEventArgs e)
-        {
         }
 
         protected void gv_UserDetails_RowDataBound(object sender, GridViewRowEventArgs e)

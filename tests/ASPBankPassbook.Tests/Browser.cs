@@ -15,6 +15,8 @@ public class Browser
     readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Site) };
 
     public string Html { get; private set; }
+    public byte[] Bytes { get; private set; }
+    public string ContentType { get; private set; }
     public Uri Url { get; private set; }
 
     public string Text => WebUtility.HtmlDecode(Regex.Replace(Regex.Replace(Html, "<script.*?</script>", "", RegexOptions.Singleline), "<[^>]+>", " "));
@@ -62,11 +64,6 @@ public class Browser
         return Post(new Dictionary<string, string> { ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = argument });
     }
 
-    public async Task<string> Download(string path)
-    {
-        return await http.GetStringAsync(path);
-    }
-
     public async Task<byte[]> DownloadBytes(string path)
     {
         return await http.GetByteArrayAsync(path);
@@ -76,6 +73,22 @@ public class Browser
     {
         HttpResponseMessage response = await http.PostAsync(path, new StringContent(json, System.Text.Encoding.UTF8, "application/json"));
         return await response.Content.ReadAsStringAsync();
+    }
+
+    // Clicks the LinkButton linkId in the grid row that shows rowText.
+    public Task<Browser> ClickRowLink(string rowText, string linkId)
+    {
+        Match row = Regex.Matches(Html, "<tr>.*?</tr>", RegexOptions.Singleline).FirstOrDefault(tr => tr.Value.Contains(rowText));
+        Assert.True(row != null, "no row with " + rowText);
+        string target = Regex.Match(row.Value, @"__doPostBack\(&#39;([^&]*\$" + Regex.Escape(linkId) + ")&#39;").Groups[1].Value;
+        Assert.False(string.IsNullOrEmpty(target), "no link " + linkId + " in the row of " + rowText);
+        return Post(new Dictionary<string, string> { ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = "" });
+    }
+
+    public string Selected(string id)
+    {
+        Match select = Regex.Match(Html, "<select[^>]*id=\"(?:[^\"]*_)?" + Regex.Escape(id) + "\"[^>]*>(.*?)</select>", RegexOptions.Singleline);
+        return Regex.Match(select.Groups[1].Value, "<option selected=\"selected\" value=\"([^\"]*)\"").Groups[1].Value;
     }
 
     public string Value(string id)
@@ -91,13 +104,19 @@ public class Browser
             return id;
         }
         Match name = Regex.Match(Html, "name=\"((?:[^\"]*\\$)?" + Regex.Escape(id) + ")\"");
+        if (!name.Success)
+        {
+            name = Regex.Match(Html, @"__doPostBack\(&#39;((?:[^&]*\$)?" + Regex.Escape(id) + ")&#39;");
+        }
         Assert.True(name.Success, "no control " + id + " on " + Url);
         return name.Groups[1].Value;
     }
 
     async Task<Browser> Load(HttpResponseMessage response)
     {
-        Html = await response.Content.ReadAsStringAsync();
+        Bytes = await response.Content.ReadAsByteArrayAsync();
+        Html = System.Text.Encoding.UTF8.GetString(Bytes);
+        ContentType = response.Content.Headers.ContentType?.MediaType;
         Url = response.RequestMessage.RequestUri;
         Assert.True(response.IsSuccessStatusCode, $"{(int)response.StatusCode} at {Url}: {Text}");
         return this;
@@ -160,5 +179,18 @@ public class Browser
             ["txtMICRCode"] = "700000001", ["btnLogin"] = "Register",
         });
         return userName;
+    }
+
+    // A new user of that bank format, approved by the admin and logged in.
+    public static async Task<(Browser user, string userName)> ApprovedUser(string bankPrint = "SBI")
+    {
+        Browser user = new Browser();
+        string userName = await user.Register(bankPrint);
+        Browser admin = await new Browser().LogIn("admin", AdminPassword);
+        await admin.Get("UserApproval.aspx");
+        await admin.ClickRowLink(userName, "lnkApprove");
+        await user.LogIn(userName, "pass1");
+        Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
+        return (user, userName);
     }
 }

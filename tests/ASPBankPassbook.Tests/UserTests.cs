@@ -1,0 +1,190 @@
+using Xunit;
+
+namespace ASPBankPassbook.Tests;
+
+public class UserTests
+{
+    static Dictionary<string, string> Fields(params string[] pairs)
+    {
+        Dictionary<string, string> fields = new Dictionary<string, string>();
+        for (int i = 0; i < pairs.Length; i += 2)
+        {
+            fields[pairs[i]] = pairs[i + 1];
+        }
+        return fields;
+    }
+
+    [Fact]
+    public async Task ApprovedUserLogsIn()
+    {
+        Browser user = new Browser();
+        string userName = await user.Register();
+        Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
+        await admin.Get("UserApproval.aspx");
+        await admin.Post(Fields("txtSearchUser", userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        await admin.ClickRowLink(userName, "lblDtlUserName");
+        Assert.Equal(userName, admin.Value("txtUserName"));
+        Assert.Equal("SBI", admin.Selected("ddlBankPrint"));
+
+        await admin.ClickRowLink(userName, "lnkApprove");
+        Assert.DoesNotContain(userName, admin.Html);
+        await user.LogIn(userName, "pass1");
+        Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
+    }
+
+    [Fact]
+    public async Task RejectedUserIsListedAndCannotLogIn()
+    {
+        Browser user = new Browser();
+        string userName = await user.Register();
+        Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
+        await admin.Get("UserApproval.aspx");
+        await admin.ClickRowLink(userName, "lnkReject");
+
+        await admin.Get("UserReject.aspx");
+        await admin.Post(Fields("txtSearchUser", userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        await admin.ClickRowLink(userName, "lblDtlFirstName");
+        Assert.Equal(userName, admin.Value("txtUserName"));
+        await user.LogIn(userName, "pass1");
+        Assert.Equal("Invalid Username and Password.", user.Alert);
+    }
+
+    [Fact]
+    public async Task AdminEditsBlocksAndDeletesUser()
+    {
+        (Browser user, string userName) = await Browser.ApprovedUser();
+        Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
+        await admin.Get("UserAllList.aspx");
+        await admin.Post(Fields("txtSearchAccount", userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        await admin.ClickRowLink(userName, "lblDtlUserName");
+        Assert.EndsWith("UserDetails.aspx", admin.Url.AbsolutePath);
+        Assert.Equal(userName, admin.Value("txtUserName"));
+        await admin.Post(Fields("txtFirstName", "Mohan", "btnSubmit", "Save"));
+        await admin.Get("UserAllList.aspx");
+        Assert.Contains("Mohan", admin.Text);
+
+        await admin.ClickRowLink(userName, "lnkIsBlock");
+        await user.LogIn(userName, "pass1");
+        Assert.Equal("Invalid Username and Password.", user.Alert);
+        await admin.ClickRowLink(userName, "lnkIsBlock");
+        await user.LogIn(userName, "pass1");
+        Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
+
+        await admin.ClickRowLink(userName, "lnkDelete");
+        Assert.DoesNotContain(userName, admin.Html);
+        await admin.Get("UserReject.aspx");
+        Assert.Contains(userName, admin.Html);
+    }
+
+    [Fact]
+    public async Task UserAccountsShowAndDownload()
+    {
+        (Browser user, string userName) = await Browser.ApprovedUser();
+        await user.Get("AccountDetailsNew.aspx");
+        await user.Post(Fields("txtCustName", "GITA RANI", "txtAccountNumber", "5" + userName.Substring(1), "btnSubmit", "Submit"));
+        Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
+        await admin.Get("UserAllList.aspx");
+
+        await admin.ClickRowLink(userName, "lnkbtnCount");
+        Assert.Contains("ShowGridPopup();", admin.Html);
+        Assert.Contains("GITA RANI", admin.Text);
+        Assert.Contains(DateTime.Now.ToString("dd-MM-yyyy"), admin.Text);
+        await admin.ClickRowLink(userName, "lnkbtnMonthlyCount");
+        Assert.Contains("GITA RANI", admin.Text);
+
+        await admin.Click("btnDownload");
+        Assert.Equal("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", admin.ContentType);
+        Assert.Contains("GITA RANI", admin.Html);
+    }
+
+    [Fact]
+    public async Task SubAdminSeesUserPopupAndNoAddLink()
+    {
+        (Browser subAdmin, string userName) = await Browser.ApprovedUser();
+        (_, string otherName) = await Browser.ApprovedUser();
+        Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
+        await admin.Get("UserAllList.aspx");
+        await admin.ClickRowLink(userName, "lblDtlUserName");
+        await admin.Post(Fields("chkIsAdmin", "on", "btnSubmit", "Save"));
+        await admin.Get("UserAdminList.aspx");
+        await admin.ClickRowLink(userName, "lblDtlUserName");
+        Assert.EndsWith("UserDetails.aspx", admin.Url.AbsolutePath);
+        Assert.Equal(userName, admin.Value("txtUserName"));
+
+        await subAdmin.LogIn(userName, "pass1");
+        Assert.Contains("pnlApprovalOnly", subAdmin.Html);
+        await subAdmin.Get("UserAllList.aspx");
+        Assert.DoesNotContain("lnkPopAddUser", subAdmin.Html);
+        Assert.DoesNotContain("lnkDelete", subAdmin.Html);
+        await subAdmin.ClickRowLink(otherName, "lblDtlUserName");
+        Assert.EndsWith("UserAllList.aspx", subAdmin.Url.AbsolutePath);
+        Assert.Contains("ShowPopup();", subAdmin.Html);
+        Assert.Equal(otherName, subAdmin.Value("txtUserName"));
+    }
+
+    [Fact]
+    public async Task ExpiredUserRenewsByReceipt()
+    {
+        (Browser user, string userName) = await Browser.ApprovedUser();
+        Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
+        await admin.Get("UserAllList.aspx");
+        await admin.ClickRowLink(userName, "lblDtlUserName");
+        await admin.Post(Fields("txtExpiredDate", "01-01-2020", "btnSubmit", "Save"));
+
+        await user.LogIn(userName, "pass1");
+        Assert.Contains("ShowPopup();", user.Html);
+        Assert.Equal(userName, user.Value("txtPayUserName"));
+        Dictionary<string, string> receipt = Fields("txtTransactionId", "UTR" + userName, "btnUpload", "Upload Receipt");
+        await user.Post(receipt, ("FileUpload1", "receipt.txt", new byte[] { 1 }));
+        Assert.Equal("Upload receipt failed......", user.Alert);
+        await user.LogIn(userName, "pass1");
+        await user.Post(receipt, ("FileUpload1", "receipt.png", new byte[] { 0x89, 0x50, 0x4E, 0x47 }));
+        Assert.Equal("Upload receipt Successfully......", user.Alert);
+
+        await admin.Get("UserPaymentList.aspx");
+        Assert.Contains("UTR" + userName, admin.Html);
+        Assert.Contains("01-01-2020", admin.Text);
+        await admin.ClickRowLink("UTR" + userName, "lnkApprovePayment");
+        await user.LogIn(userName, "pass1");
+        Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
+
+        await admin.Get("UserPaymentList.aspx");
+        Assert.DoesNotContain("lnkApprovePayment", Regex(admin.Html, "UTR" + userName));
+        await admin.ClickRowLink("UTR" + userName, "lnkDeletePayment");
+        await admin.Get("UserPaymentList.aspx");
+        Assert.DoesNotContain("UTR" + userName, admin.Html);
+    }
+
+    static string Regex(string html, string rowText)
+    {
+        return System.Text.RegularExpressions.Regex.Matches(html, "<tr>.*?</tr>", System.Text.RegularExpressions.RegexOptions.Singleline)
+            .First(row => row.Value.Contains(rowText)).Value;
+    }
+
+    [Fact]
+    public async Task ProfileChangeShowsInHeader()
+    {
+        (Browser user, string userName) = await Browser.ApprovedUser();
+        await user.Get("profile.aspx");
+        Assert.Equal("Ravi", user.Value("txtFirstName"));
+        await user.Post(Fields("txtShopeName", "RAVI CSP " + userName, "btnUpdateProfile", "Update Profile"));
+        Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
+        Assert.Contains("RAVI CSP " + userName, user.Text);
+    }
+
+    [Fact]
+    public async Task ChangePasswordNeedsTheOldOne()
+    {
+        (Browser user, string userName) = await Browser.ApprovedUser();
+        await user.Get("ChangePassword.aspx");
+        await user.Post(Fields("txtOldPassword", "wrong", "txtNewPassword", "pass2", "txtConfirmPassword", "pass2", "btnSubmit", "x"));
+        Assert.Equal("Error Submit....", user.Alert);
+        await user.Post(Fields("txtOldPassword", "pass1", "txtNewPassword", "pass2", "txtConfirmPassword", "pass2", "btnSubmit", "x"));
+        Assert.Equal("Password Changed Successfully.......", user.Alert);
+
+        await user.LogIn(userName, "pass1");
+        Assert.Equal("Invalid Username and Password.", user.Alert);
+        await user.LogIn(userName, "pass2");
+        Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
+    }
+}
