@@ -29,15 +29,20 @@ PGPASSWORD=sybedex PGOPTIONS="--client-min-messages=warning" psql -q -h 127.0.0.
 
 dotnet build "$SITE/ASPBankPassbook.csproj" -nologo -v q
 dotnet build "$ROOT/stubs/SqlServer/SqlServer.csproj" -nologo -v q -o "$RUN/SqlServer"
+dotnet build "$ROOT/stubs/CCAvenue/CCAvenue.csproj" -nologo -v q -o "$RUN/CCAvenue"
+# Web.config's mail settings write the site's mail into this folder.
+mkdir -p /var/tmp/aspbankpassbook-mail
 
 # Stop what an earlier start left running.
 pkill -f "$RUN/SqlServer/SqlServer" || true
+pkill -f "$RUN/CCAvenue/CCAvenue" || true
 pkill -f "fastcgi-mono-server4.exe --applications=/:$SITE" || true
 [ -f "$RUN/nginx.pid" ] && kill "$(cat "$RUN/nginx.pid")" 2>/dev/null || true
 sleep 1
 
 nohup "$RUN/SqlServer/SqlServer" "$SITE/Web.config" "Host=127.0.0.1;Username=sybedex;Password=sybedex;Database=sybedex" \
     >"$RUN/SqlServer.log" 2>&1 &
+nohup "$RUN/CCAvenue/CCAvenue" --contentRoot "$RUN/CCAvenue" >"$RUN/CCAvenue.log" 2>&1 &
 MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$SITE" --socket=tcp:127.0.0.1:9000 \
     >"$RUN/fastcgi.log" 2>&1 &
 sed -e "s|SITE_DIR|$SITE|g" -e "s|RUN_DIR|$RUN|g" "$ROOT/host/nginx.conf" >"$RUN/nginx.conf"

@@ -277,6 +277,29 @@ public class UtilitiesClass
 		return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_Approve]", CommandType.StoredProcedure, (System.Data.IDbDataParameter[])parms);
 	}
 
+	public DataSet ValidateForgetPassword(string UserName, string MobileNumber, string EmailId)
+	{
+		System.Data.SqlClient.SqlParameter[] parms = new System.Data.SqlClient.SqlParameter[]
+		{   
+			new System.Data.SqlClient.SqlParameter("@UserName", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(UserName)},
+			new System.Data.SqlClient.SqlParameter("@MobileNumber", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(MobileNumber)},
+			new System.Data.SqlClient.SqlParameter("@EmailId", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(EmailId)}
+		};
+		return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteDataSet("[sybedex].[User_ForgetPasswordValidate]", CommandType.StoredProcedure, parms);
+	}
+
+	public int ForgetPasswordReset(string UserName, string MobileNumber, string EmailId, string Password)
+	{
+		System.Data.SqlClient.SqlParameter[] parms = new System.Data.SqlClient.SqlParameter[]
+		{   
+			new System.Data.SqlClient.SqlParameter("@UserName", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(UserName)},
+			new System.Data.SqlClient.SqlParameter("@MobileNumber", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(MobileNumber)},
+			new System.Data.SqlClient.SqlParameter("@EmailId", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(EmailId)},
+			new System.Data.SqlClient.SqlParameter("@Password", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(Password)}
+		};
+		return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_ForgetPasswordReset]", CommandType.StoredProcedure, (System.Data.IDbDataParameter[])parms);
+	}
+
 	public int InsertUpdatePayment(PaymentEntity entity)
     {
         SqlConnection conn = (SqlConnection)MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().OpenConnection();

@@ -25,7 +25,8 @@
                 <p>User Name<br /><asp:TextBox ID="txtUserName" runat="server" /></p>
                 <p>Password<br /><asp:TextBox ID="txtPassword" runat="server" TextMode="Password" /></p>
                 <p><asp:Button ID="btnLogin" runat="server" Text="Login" OnClick="btnLogin_Click" /></p>
-                <p><a href="NewUser.aspx">New user? Register</a></p>
+                <p><a href="NewUser.aspx">New user? Register</a> | <a href="ForgetPassword.aspx">Forgot password</a> | <a href="ContactUs.aspx">Contact us</a></p>
+                <p><a href="policy.aspx">Privacy Policy</a> | <a href="TermsConditions.aspx">Terms and Conditions</a> | <a href="CancellationRefundPolicy.aspx">Cancellation and Refund Policy</a></p>
                 <div id="pnlRenew" style="display: none; border: 1px solid #000; padding: 10px;">
                     <h3>Renew your account</h3>
                     <p><asp:Label ID="lblMsg" runat="server" /></p>

@@ -87,7 +87,7 @@ namespace ASPBankPassbook
         }
         protected void btnPay_Click(object sender, EventArgs e)
         {
-
+            Response.Redirect("OnlinePayment.aspx");
         }
         protected void btnUpload_Click(object sender, EventArgs e)
         {

@@ -350,3 +350,20 @@ BEGIN
     GET DIAGNOSTICS changed = ROW_COUNT;
     RETURN changed;
 END $$;
+
+-- Forgotten password: the user whose username, mobile number and e-mail are all the ones given.
+CREATE OR REPLACE FUNCTION sybedex.user_forgetpasswordvalidate(username varchar, mobilenumber varchar, emailid varchar)
+RETURNS SETOF sybedex.users LANGUAGE sql AS $$
+    SELECT u.* FROM sybedex.users u WHERE u.username = $1 AND u.mobilenumber = $2 AND u.emailid = $3
+$$;
+
+CREATE OR REPLACE FUNCTION sybedex.user_forgetpasswordreset(username varchar, mobilenumber varchar, emailid varchar, password varchar)
+RETURNS integer LANGUAGE plpgsql AS $$
+#variable_conflict use_variable
+DECLARE changed integer;
+BEGIN
+    UPDATE sybedex.users u SET password = password, modifiedon = now()
+    WHERE u.username = username AND u.mobilenumber = mobilenumber AND u.emailid = emailid;
+    GET DIAGNOSTICS changed = ROW_COUNT;
+    RETURN changed;
+END $$;

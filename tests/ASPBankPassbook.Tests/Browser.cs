@@ -64,6 +64,17 @@ public class Browser
         return Post(new Dictionary<string, string> { ["__EVENTTARGET"] = target, ["__EVENTARGUMENT"] = argument });
     }
 
+    // Submits a plain HTML form of the page to its action, as its script or its button does.
+    public async Task<Browser> SubmitForm(string formName)
+    {
+        Match form = Regex.Match(Html, "<form([^>]*(?:id|name)=\"" + formName + "\"[^>]*)>(.*?)</form>", RegexOptions.Singleline);
+        Assert.True(form.Success, "no form " + formName);
+        var fields = Regex.Matches(form.Groups[2].Value, "<input[^>]*>")
+            .Where(input => Attribute(input.Value, "name") != null)
+            .Select(input => new KeyValuePair<string, string>(Attribute(input.Value, "name"), Attribute(input.Value, "value") ?? ""));
+        return await Load(await http.PostAsync(new Uri(Url, Attribute(form.Groups[1].Value, "action")), new FormUrlEncodedContent(fields)));
+    }
+
     public async Task<byte[]> DownloadBytes(string path)
     {
         return await http.GetByteArrayAsync(path);
