@@ -165,6 +165,7 @@ public class AccountTests
         await user.Get("AccountDetails.aspx");
         await user.ClickRowLink(accountNumber, "lnkDelete");
         Assert.DoesNotContain(accountNumber, user.Html);
+        Assert.DoesNotContain(accountNumber, await user.PostJson("home.aspx/getCustomerNames", "{\"prefixText\":\"" + accountNumber + "\",\"userName\":\"" + userName + "\"}"));
 
         await user.Get("AccountDelete.aspx");
         await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = accountNumber, ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });

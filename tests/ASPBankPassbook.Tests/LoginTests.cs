@@ -28,6 +28,21 @@ public class LoginTests
     }
 
     [Fact]
+    public async Task TakenUserNameIsRefused()
+    {
+        Browser browser = new Browser();
+        string userName = await browser.Register();
+        await browser.Get("NewUser.aspx");
+        await browser.Post(new Dictionary<string, string>
+        {
+            ["txtUserName"] = userName, ["txtPassword"] = "other", ["txtFirstName"] = "Other", ["txtMobileNumber"] = "9000000001",
+            ["txtEmailId"] = "other@mail.example", ["btnLogin"] = "Register",
+        });
+        Assert.DoesNotContain("Your account created successfully", browser.Text);
+        Assert.Contains("duplicate key", browser.Text);
+    }
+
+    [Fact]
     public async Task AdminReachesDashboardWithCounts()
     {
         Browser browser = await new Browser().LogIn("admin", Browser.AdminPassword);
