@@ -204,4 +204,14 @@ public class Browser
         Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
         return (user, userName);
     }
+
+    // The admin sets the user's expiry in the past, in UserDetails; returns the admin's browser.
+    public static async Task<Browser> Expire(string userName)
+    {
+        Browser admin = await new Browser().LogIn("admin", AdminPassword);
+        await admin.Get("UserAllList.aspx");
+        await admin.ClickRowLink(userName, "lblDtlUserName");
+        await admin.Post(new Dictionary<string, string> { ["txtExpiredDate"] = "01-01-2020", ["btnSubmit"] = "Save" });
+        return admin;
+    }
 }

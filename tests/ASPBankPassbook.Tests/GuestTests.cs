@@ -12,10 +12,7 @@ public class GuestTests
     public async Task OnlineRenewalComesBackUnpaid()
     {
         (Browser user, string userName) = await Browser.ApprovedUser();
-        Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
-        await admin.Get("UserAllList.aspx");
-        await admin.ClickRowLink(userName, "lblDtlUserName");
-        await admin.Post(new Dictionary<string, string> { ["txtExpiredDate"] = "01-01-2020", ["btnSubmit"] = "Save" });
+        await Browser.Expire(userName);
 
         await user.LogIn(userName, "pass1");
         await user.Click("btnPay");

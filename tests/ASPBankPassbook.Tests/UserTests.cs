@@ -126,10 +126,7 @@ public class UserTests
     public async Task ExpiredUserRenewsByReceipt()
     {
         (Browser user, string userName) = await Browser.ApprovedUser();
-        Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
-        await admin.Get("UserAllList.aspx");
-        await admin.ClickRowLink(userName, "lblDtlUserName");
-        await admin.Post(Fields("txtExpiredDate", "01-01-2020", "btnSubmit", "Save"));
+        Browser admin = await Browser.Expire(userName);
 
         await user.LogIn(userName, "pass1");
         Assert.Contains("ShowPopup();", user.Html);
@@ -149,13 +146,13 @@ public class UserTests
         Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
 
         await admin.Get("UserPaymentList.aspx");
-        Assert.DoesNotContain("lnkApprovePayment", Regex(admin.Html, "UTR" + userName));
+        Assert.DoesNotContain("lnkApprovePayment", Row(admin.Html, "UTR" + userName));
         await admin.ClickRowLink("UTR" + userName, "lnkDeletePayment");
         await admin.Get("UserPaymentList.aspx");
         Assert.DoesNotContain("UTR" + userName, admin.Html);
     }
 
-    static string Regex(string html, string rowText)
+    static string Row(string html, string rowText)
     {
         return System.Text.RegularExpressions.Regex.Matches(html, "<tr>.*?</tr>", System.Text.RegularExpressions.RegexOptions.Singleline)
             .First(row => row.Value.Contains(rowText)).Value;
