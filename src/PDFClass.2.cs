@@ -59,6 +59,7 @@ namespace ASPBankPassbook
             // name is fixed and FileMode.Create replaces it, so each call overwrites the file from
             // the previous call. The stream is opened before the try block, so a failure to open
             // the file reaches the caller directly.
+            // The served iTextSharp port leaves the stream open after Close; sharing lets the next call write.
             PdfWriter.GetInstance(document, new FileStream(folderPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             document.Open();
             try

@@ -95,6 +95,7 @@ namespace ASPBankPassbook
             iTextSharp.text.Document doc = new Document(PageSize.A4, 10f, 10f, 310f, 0);
             // GetInstance attaches the writer to doc. The variable is not used again, but the call
             // must come before doc.Open or nothing reaches the file.
+            // The served iTextSharp port leaves the stream open after Close; sharing lets the next call write.
             PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(outputFileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             doc.Open();
             // Image coordinates are in points from the bottom-left corner and do not move the

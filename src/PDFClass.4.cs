@@ -116,6 +116,7 @@ namespace ASPBankPassbook
             // the page edge.
             Document doc = new Document(PageSize.A4, 10, 10, 292, 0);
 
+            // The served iTextSharp port leaves the stream open after Close; sharing lets the next call write.
             PdfWriter pdfWriter = PdfWriter.GetInstance(doc, new FileStream(filename, System.IO.FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
 
             // Open the document for writing

@@ -130,6 +130,7 @@ namespace ASPBankPassbook
             // FileMode.Create replaces an existing file. This line and doc.Open run before the
             // try, so a locked or unwritable path throws straight to the caller. The 272pt top
             // margin leaves the upper part of the page blank, and the first row starts below it.
+            // The served iTextSharp port leaves the stream open after Close; sharing lets the next call write.
             PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(strFileHTTP, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             doc.Open();
             try
