@@ -328,7 +328,7 @@ class TdsSession
     }
 
     // T-SQL syntax that PostgreSQL lacks: [bracketed] names, TOP n, and LIKE that ignores case.
-    public static string ToPostgreSql(string text)
+    static string ToPostgreSql(string text)
     {
         text = Regex.Replace(text, @"\[([^\]]*)\]", "$1");
         Match top = Regex.Match(text, @"\bTOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
