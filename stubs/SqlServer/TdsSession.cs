@@ -204,6 +204,7 @@ class TdsSession
             }
         }
         byte doneToken = isRpc ? (byte)0xFE : (byte)0xFD;
+        byte statementDone = isRpc ? (byte)0xFF : (byte)0xFD;
         TokenWriter tokens = new TokenWriter();
         try
         {
@@ -242,18 +243,18 @@ class TdsSession
             string functionName = function?.Split('.').Last().ToLowerInvariant();
             if (result.FieldCount == 0)
             {
-                tokens.Write(Done(isRpc ? (byte)0xFF : (byte)0xFD, (ushort)(DoneMore | DoneCount), OtherCommand, Math.Max(0, result.RecordsAffected)));
+                tokens.Write(Done(statementDone, (ushort)(DoneMore | DoneCount), OtherCommand, Math.Max(0, result.RecordsAffected)));
             }
             else if (result.FieldCount == 1 && result.GetName(0) == functionName && result.GetFieldType(0) == typeof(int))
             {
                 // A function that returns a single integer gives the rows affected.
                 result.Read();
-                tokens.Write(Done(0xFF, (ushort)(DoneMore | DoneCount), OtherCommand, result.IsDBNull(0) ? 0 : result.GetInt32(0)));
+                tokens.Write(Done(statementDone, (ushort)(DoneMore | DoneCount), OtherCommand, result.IsDBNull(0) ? 0 : result.GetInt32(0)));
             }
             else
             {
                 int rows = WriteResultSet(tokens, result, firstRow);
-                tokens.Write(Done(isRpc ? (byte)0xFF : (byte)0xFD, (ushort)(DoneMore | DoneCount), SelectCommand, rows));
+                tokens.Write(Done(statementDone, (ushort)(DoneMore | DoneCount), SelectCommand, rows));
             }
             for (int i = 0; i < parameters.Count; i++)
             {

@@ -32,13 +32,9 @@ public class GuestTests
     [Fact]
     public async Task ForgottenPasswordIsSetWithTheRightDetails()
     {
-        Browser user = new Browser();
-        string userName = await user.Register();
-        Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
-        await admin.Get("UserApproval.aspx");
-        await admin.ClickRowLink(userName, "lblDtlUserName");
-        string mobile = admin.Value("txtMobileNumber");
-        await admin.ClickRowLink(userName, "lnkApprove");
+        (Browser user, string userName) = await Browser.ApprovedUser();
+        await user.Get("profile.aspx");
+        string mobile = user.Value("txtMobileNumber");
 
         await user.Get("ForgetPassword.aspx");
         await user.Post(new Dictionary<string, string> { ["txtUserName"] = userName, ["txtMobileNo"] = "9000000000", ["txtEmail"] = userName + "@mail.example", ["btnValidate"] = "x" });
