@@ -169,6 +169,7 @@ namespace ASPBankPassbook
             txtSDWHO.Text = string.Empty;
             txtDOB.Text = string.Empty;
             txtAddress.Text = string.Empty;
+            hdnAccountId.Value = "0";
             txtPinCode.Text = string.Empty;
             ddlMaritalStatus.SelectedIndex = 0;
             txtCustState.Text = string.Empty;

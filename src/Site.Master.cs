@@ -175,5 +175,12 @@ namespace ASPBankPassbook
             Session.Clear();
             Response.Redirect("index.aspx");
         }
+
+        // Mono's TextBox writes a multi-line box's text after a new line, where an indent would
+        // become part of the text that the browser posts back: the pages are written without one.
+        protected override void Render(HtmlTextWriter writer)
+        {
+            base.Render(new HtmlTextWriter(writer, string.Empty));
+        }
     }
 }

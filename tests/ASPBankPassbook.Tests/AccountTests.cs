@@ -58,8 +58,11 @@ public class AccountTests
         string accountNumber = NewAccountNumber();
         await user.Post(Account("MEENA KUMARI", accountNumber));
         Assert.Equal("", user.Value("txtCustName"));
+        string secondNumber = NewAccountNumber();
+        await user.Post(Account("RINA KUMARI", secondNumber));
         await user.Get("AccountDetails.aspx");
         Assert.Contains(accountNumber, user.Html);
+        Assert.Contains(secondNumber, user.Html);
         await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = "eena kum", ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });
         Assert.Contains(accountNumber, user.Html);
 
@@ -70,6 +73,10 @@ public class AccountTests
         await user.Post(new Dictionary<string, string> { ["txtMobileNo"] = "9000011111", ["btnSubmit"] = "Save" });
         await user.Get("AccountDetails.aspx");
         Assert.Contains("9000011111", user.Html);
+        await user.ClickRowLink(accountNumber, "lblDtlCustName");
+        await user.Click("btnSubmit");
+        await user.ClickRowLink(accountNumber, "lblDtlCustName");
+        Assert.Contains(">\r\nH NO 5, TEMPLE STREET</textarea>", user.Html);
     }
 
     [Fact]
