@@ -74,6 +74,7 @@ namespace ASPBankPassbook
                 infoEntity.ExpiredDate = Convert.ToDateTime(((Label)row.FindControl("lblDtlExpiredDate") as Label).Text);
                 infoEntity.BankPrint = ((Label)row.FindControl("lblDtlBankPrint") as Label).Text;
                 infoEntity.Password = ((Label)row.FindControl("lblDtlPassword") as Label).Text;
+                infoEntity.ExtraCondition = Convert.ToInt32(((Label)row.FindControl("lblDtlExtraCondition") as Label).Text);
 
                 infoEntity.Id = Convert.ToInt32(((Label)row.FindControl("lblDtlId") as Label).Text);
 

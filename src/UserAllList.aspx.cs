@@ -51,6 +51,7 @@ namespace ASPBankPassbook
         #endregion
         protected void lnkPopAddUser_Click(object sender, EventArgs e)
         {
+            Session["userDtl"] = null;
             Response.Redirect("UserDetails.aspx");
         }
         protected void lnkBtnSearch_Click(object sender, EventArgs e)
@@ -204,6 +205,7 @@ namespace ASPBankPassbook
                 }
                 _user.ExpiredDate = ConvertDate((gvrow.FindControl("lblDtlExpiredDate") as Label).Text);
                 _user.BankPrint = (gvrow.FindControl("lblDtlBankPrint") as Label).Text;
+                _user.ExtraCondition = Convert.ToInt32((gvrow.FindControl("lblDtlExtraCondition") as Label).Text);
                 if (dal.UserInsertUpdate(_user) > 0)
                 {
                     populateGrid(string.Empty);

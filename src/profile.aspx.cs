@@ -165,6 +165,7 @@ namespace ASPBankPassbook
                 objEntity.ExpiredDate = Convert.ToDateTime(((UserEntity)Session["userInfo"]).ExpiredDate);
                 objEntity.BankPrint = Convert.ToString(((UserEntity)Session["userInfo"]).BankPrint);
                 objEntity.MerchantId = Convert.ToString(((UserEntity)Session["userInfo"]).MerchantId);
+                objEntity.ExtraCondition = Convert.ToInt32(((UserEntity)Session["userInfo"]).ExtraCondition);
 
                 objEntity.FirstName = txtFirstName.Text;
                 objEntity.LastName = txtLastName.Text;

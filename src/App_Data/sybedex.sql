@@ -145,9 +145,9 @@ BEGIN
             mobilenumber = coalesce(mobilenumber, u.mobilenumber), emailid = coalesce(emailid, u.emailid),
             modifiedon = modifiedon, modifiedby = modifiedby, isblock = isblock, expireddate = expireddate,
             bankprint = coalesce(bankprint, u.bankprint), extracondition = extracondition,
-            merchantid = coalesce(merchantid, u.merchantid), branchname = coalesce(branchname, u.branchname),
-            branchaddress = coalesce(branchaddress, u.branchaddress), branchcode = coalesce(branchcode, u.branchcode),
-            ifsccode = coalesce(ifsccode, u.ifsccode), micrcode = coalesce(micrcode, u.micrcode),
+            merchantid = coalesce(nullif(merchantid, ''), u.merchantid), branchname = coalesce(nullif(branchname, ''), u.branchname),
+            branchaddress = coalesce(nullif(branchaddress, ''), u.branchaddress), branchcode = coalesce(nullif(branchcode, ''), u.branchcode),
+            ifsccode = coalesce(nullif(ifsccode, ''), u.ifsccode), micrcode = coalesce(nullif(micrcode, ''), u.micrcode),
             shopename = coalesce(shopename, u.shopename), isprefix = isprefix
         WHERE u.id = id;
     END IF;

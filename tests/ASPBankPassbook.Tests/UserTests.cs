@@ -62,6 +62,13 @@ public class UserTests
         await admin.Post(Fields("txtFirstName", "Mohan", "btnSubmit", "Save"));
         await admin.Get("UserAllList.aspx");
         Assert.Contains("Mohan", admin.Text);
+        await admin.ClickLink("lnkPopAddUser");
+        Assert.Equal("", admin.Value("txtUserName"));
+        string addedName = "n" + userName.Substring(1);
+        await admin.Post(Fields("txtUserName", addedName, "txtPassword", "pass1", "txtFirstName", "Asha", "txtExpiredDate", "31-12-2030", "btnSubmit", "Save"));
+        await admin.Get("UserApproval.aspx");
+        Assert.Contains(addedName, admin.Html);
+        await admin.Get("UserAllList.aspx");
 
         await admin.ClickRowLink(userName, "lnkIsBlock");
         await user.LogIn(userName, "pass1");
@@ -69,6 +76,10 @@ public class UserTests
         await admin.ClickRowLink(userName, "lnkIsBlock");
         await user.LogIn(userName, "pass1");
         Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
+        await user.Get("profile.aspx");
+        Assert.Equal("MAIN BRANCH", user.Value("txtBranchName"));
+        Assert.Equal("BANK0000001", user.Value("txtIFSCCode"));
+        Assert.Equal("700000001", user.Value("txtMICRCode"));
 
         await admin.ClickRowLink(userName, "lnkDelete");
         Assert.DoesNotContain(userName, admin.Html);
@@ -110,6 +121,11 @@ public class UserTests
         await admin.ClickRowLink(userName, "lblDtlUserName");
         Assert.EndsWith("UserDetails.aspx", admin.Url.AbsolutePath);
         Assert.Equal(userName, admin.Value("txtUserName"));
+        Assert.Matches("<input[^>]*chkIsAdmin[^>]*checked", admin.Html);
+        await admin.Click("btnSubmit");
+        await admin.Get("UserAllList.aspx");
+        await admin.ClickRowLink(userName, "lnkIsBlock");
+        await admin.ClickRowLink(userName, "lnkIsBlock");
 
         await subAdmin.LogIn(userName, "pass1");
         Assert.Contains("pnlApprovalOnly", subAdmin.Html);
@@ -120,6 +136,11 @@ public class UserTests
         Assert.EndsWith("UserAllList.aspx", subAdmin.Url.AbsolutePath);
         Assert.Contains("ShowPopup();", subAdmin.Html);
         Assert.Equal(otherName, subAdmin.Value("txtUserName"));
+
+        await subAdmin.Get("profile.aspx");
+        await subAdmin.Click("btnUpdateProfile");
+        await subAdmin.LogIn(userName, "pass1");
+        Assert.Contains("pnlApprovalOnly", subAdmin.Html);
     }
 
     [Fact]
