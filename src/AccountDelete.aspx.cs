@@ -41,8 +41,11 @@ namespace ASPBankPassbook
         protected TextBox txtPinCode;
         protected void Page_Load(object sender, EventArgs e)
         {
-            // The login check runs only on the first load. Postbacks skip it, but populateGrid
-            // still reads Session["userInfo"] directly, so the session must still hold a user.
+            // A postback after the session has ended goes back to the login page too.
+            if (IsPostBack && Session["userInfo"] == null)
+            {
+                Response.Redirect("index.aspx");
+            }
             if (!IsPostBack)
             {
                 if (Session["userInfo"] != null)
@@ -63,8 +66,7 @@ namespace ASPBankPassbook
             DataSet ds = new DataSet();
             UtilitiesClass uc = new UtilitiesClass();
             ds = uc.GetAllAccountList(REL_PATH, SearchText, ((UserEntity)Session["userInfo"]).UserName, 1);
-            // With no rows the grid is not rebound, so it keeps showing the rows it last bound.
-            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
+            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0] != null)
             {
 
                 gv_AccountDetails.DataSource = ds.Tables[0];
@@ -114,8 +116,7 @@ namespace ASPBankPassbook
         protected void gv_AccountDetails_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             gv_AccountDetails.PageIndex = e.NewPageIndex;
-            // Paging rebinds with empty search text, so any search filter is dropped.
-            populateGrid(string.Empty);
+            populateGrid(txtSearchAccount.Text);
         }
     }
 }

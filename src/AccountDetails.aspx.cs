@@ -19,7 +19,7 @@ namespace ASPBankPassbook
         UserEntity user = new UserEntity();
         private void Page_PreInit(object sender, EventArgs e)
         {
-            if (Session == null)
+            if (Session["userInfo"] == null)
             {
                 Response.Redirect("index.aspx");
             }
@@ -51,7 +51,7 @@ namespace ASPBankPassbook
             DataSet dsAccounts = new DataSet();
             UtilitiesClass utiliti = new UtilitiesClass();
             dsAccounts = utiliti.GetAllAccountList(REL_PATH, SearchText, ((UserEntity)Session["userInfo"]).UserName,0);
-            if (dsAccounts != null && dsAccounts.Tables.Count > 0 && dsAccounts.Tables[0] != null && dsAccounts.Tables[0].Rows.Count > 0)
+            if (dsAccounts != null && dsAccounts.Tables.Count > 0 && dsAccounts.Tables[0] != null)
             {
                 gv_AccountDetails.DataSource = dsAccounts.Tables[0];
                 gv_AccountDetails.DataBind();
@@ -291,7 +291,7 @@ namespace ASPBankPassbook
                     obj.createINDUSPDFUrl(account);
                 }
                 StringBuilder iframestring = new StringBuilder();
-                iframestring.Append("<iframe src='Sample-PDF-File.pdf'");
+                iframestring.Append("<iframe src='PassbookPdf.ashx'");
                 iframestring.Append(" width='100%' height='600px'>");
                 iframestring.Append("</iframe>");
                 iFrame.InnerHtml = iframestring.ToString();
@@ -345,7 +345,7 @@ namespace ASPBankPassbook
                     obj.createWithLogoINDUSPDFUrl(account);
                 }
                 StringBuilder iframestring = new StringBuilder();
-                iframestring.Append("<iframe src='Sample-PDF-File.pdf'");
+                iframestring.Append("<iframe src='PassbookPdf.ashx'");
                 iframestring.Append(" width='100%' height='600px'>");
                 iframestring.Append("</iframe>");
                 iFrame.InnerHtml = iframestring.ToString();
@@ -507,8 +507,8 @@ namespace ASPBankPassbook
                 obj.createINDUSPDFUrl(account);
             }
             Response.ContentType = "application/pdf";
-            Response.AppendHeader("Content-Disposition", "attachment; filename=" + account.CustomerName + ".pdf");
-            Response.TransmitFile(HttpRuntime.AppDomainAppPath + "Sample-PDF-File.pdf");
+            Response.AppendHeader("Content-Disposition", "attachment; filename=\"" + account.CustomerName + ".pdf\"");
+            Response.TransmitFile(PDFClass.FilePath);
             Response.Flush();
             Response.End();
         }
@@ -560,8 +560,8 @@ namespace ASPBankPassbook
                 obj.createWithLogoINDUSPDFUrl(account);
             }
             Response.ContentType = "application/pdf";
-            Response.AppendHeader("Content-Disposition", "attachment; filename=" + account.CustomerName + ".pdf");
-            Response.TransmitFile(HttpRuntime.AppDomainAppPath + "Sample-PDF-File.pdf");
+            Response.AppendHeader("Content-Disposition", "attachment; filename=\"" + account.CustomerName + ".pdf\"");
+            Response.TransmitFile(PDFClass.FilePath);
             Response.Flush();
             Response.End();
         }
@@ -569,7 +569,7 @@ namespace ASPBankPassbook
         protected void gv_AccountDetails_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             gv_AccountDetails.PageIndex = e.NewPageIndex;
-            populateGrid(string.Empty);
+            populateGrid(txtSearchAccount.Text);
         }
 
         protected void ddlMaritalStatus_SelectedIndexChanged(object sender, EventArgs e)

@@ -27,7 +27,7 @@ namespace ASPBankPassbook
         string custName = string.Empty;
         private void Page_PreInit(object sender, EventArgs e)
         {
-            if (Session == null)
+            if (Session["userInfo"] == null)
             {
                 Response.Redirect("index.aspx");
             }
@@ -173,7 +173,7 @@ namespace ASPBankPassbook
             txtPinCode.Text = string.Empty;
             ddlMaritalStatus.SelectedIndex = 0;
             txtCustState.Text = string.Empty;
-            txtPinCode.Text = string.Empty;
+            txtCustDist.Text = string.Empty;
 
             // new fields
             ddlTitle.SelectedIndex = 0;
@@ -242,7 +242,7 @@ namespace ASPBankPassbook
                 }
 
                StringBuilder strBuilder = new StringBuilder();
-                strBuilder.Append("<iframe src='Sample-PDF-File.pdf'");
+                strBuilder.Append("<iframe src='PassbookPdf.ashx'");
                 strBuilder.Append(" width='100%' height='600px'>");
                 strBuilder.Append("</iframe>");
                 iFrame.InnerHtml = strBuilder.ToString();
@@ -302,7 +302,7 @@ namespace ASPBankPassbook
                 }
 
                 StringBuilder strBuilder = new StringBuilder();
-                strBuilder.Append("<iframe src='Sample-PDF-File.pdf'");
+                strBuilder.Append("<iframe src='PassbookPdf.ashx'");
                 strBuilder.Append(" width='100%' height='600px'>");
                 strBuilder.Append("</iframe>");
                 iFrame.InnerHtml = strBuilder.ToString();
@@ -477,7 +477,7 @@ namespace ASPBankPassbook
                             txtDOB.Text = s.Remove(0, 14);
                         }
                     }
-                    if (s.Contains("Reference"))
+                    if (s.Contains("Reference") && s.Length >= 33)
                     {
                         txtOpeningDate.Text = s.Remove(0, 27).Substring(0, 2) + "-" + s.Remove(0, 27).Substring(2, 2) + "-20" + s.Remove(0, 27).Substring(4, 2);
                         txtIssueDate.Text = s.Remove(0, 27).Substring(0, 2) + "-" + s.Remove(0, 27).Substring(2, 2) + "-20" + s.Remove(0, 27).Substring(4, 2);
@@ -487,7 +487,10 @@ namespace ASPBankPassbook
 
 
                 // Address
-                txtAddress.Text = lines[18] + " " + lines[19];
+                if (lines.Length > 19)
+                {
+                    txtAddress.Text = lines[18] + " " + lines[19];
+                }
 
                 reader.Close();
             }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Data.SqlClient;
 
 
@@ -23,18 +24,16 @@ namespace ASPBankPassbook
             // split always runs. That is why arrAddress1 below is never null.
             if (!string.IsNullOrEmpty(entity.Address))
             {
-                // Every space is removed before the split, including spaces inside a part, so "MG
-                // Road" prints as "MGRoad". Each comma then starts a new element. For example, "12
-                // MG Road, Ward 5" with district D, state S and PIN 800001 gives [12MGRoad, Ward5,
-                // D, S, 800001].
-                arrAddress1 = Convert.ToString(entity.Address).Replace(" ", "").Split(',');
+                // Each comma starts a new element, and the spaces inside a part stay. For example,
+                // "12 MG Road, Ward 5" with district D, state S and PIN 800001 gives "12 MG Road",
+                // " Ward 5", " D", " S" and " 800001".
+                arrAddress1 = Convert.ToString(entity.Address).Split(',');
 
             }
             // Parts are packed onto three printed lines: parts 0–1 on the first line, 2–3 on the
-            // second and 4–6 on the third. Any part after the seventh is not printed. With the
-            // five parts in the example above, address1 is "12MGRoad, Ward5, ", address2 is "D, S,
-            // " and address3 is "800001". The trailing ", " on the first two lines carries the
-            // list on to the next line.
+            // second and the rest on the third. With the five parts in the example above,
+            // address1 is "12 MG Road, Ward 5, ", address2 is "D, S, " and address3 is "800001".
+            // The trailing ", " on the first two lines carries the list on to the next line.
             if (arrAddress1.Length > 0)
             { address1 = arrAddress1[0]; }
             if (arrAddress1.Length > 1)
@@ -48,17 +47,17 @@ namespace ASPBankPassbook
             if (arrAddress1.Length > 5)
             { address3 = address3 + ", " + arrAddress1[5].Trim(); }
             if (arrAddress1.Length > 6)
-            { address3 = address3 + ", " + arrAddress1[6].Trim(); }
+            { address3 = address3 + ", " + string.Join(", ", arrAddress1.Skip(6).Select(part => part.Trim())); }
             String folderPath = string.Empty;
-            folderPath = HttpRuntime.AppDomainAppPath + "Sample-PDF-File.pdf";
+            folderPath = FilePath;
             // The usable width is A4's 595 points minus the two 10-point side margins, which is
             // 575 points. All table widths below are fractions of that. Content starts 260 points
             // below the top of the 842-point page, and the bottom margin is zero.
             Document document = new Document(PageSize.A4, 10, 10, (float)(260), 0);
             // The writer must be attached before Open, or the added tables go nowhere. The file
-            // name is fixed and FileMode.Create replaces it, so each call overwrites the file from
-            // the previous call. The stream is opened before the try block, so a failure to open
-            // the file reaches the caller directly.
+            // name is the session's and FileMode.Create replaces it, so each call overwrites the
+            // session's file from its previous call. The stream is opened before the try block,
+            // so a failure to open the file reaches the caller directly.
             // The served iTextSharp port leaves the stream open after Close; sharing lets the next call write.
             PdfWriter.GetInstance(document, new FileStream(folderPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             document.Open();
@@ -361,6 +360,7 @@ namespace ASPBankPassbook
             catch (Exception)
             {
                 document.Close();
+                throw;
             }
             finally
             {

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Web;
 using AjaxControlToolkit;
 using iTextSharp.text;
@@ -17,8 +18,8 @@ namespace ASPBankPassbook
         /// Builds the one-page passbook front as an A4 PDF. It places two bank images at fixed
         /// positions and three centred branch address lines, then branch name and code rows. After
         /// those come holder rows, each with a label, a colon, a value and a right-hand field.
-        /// Needs a non-null entity with CustDist, CustState and Gender set. Writes to a fixed file
-        /// under the application root and returns nothing.
+        /// Needs a non-null entity with CustDist, CustState and Gender set. Writes to the session's
+        /// file (FilePath) and returns nothing.
         /// </summary>
         public void createINDUSPDFUrl(newEntryEntity entity)
         {
@@ -54,11 +55,10 @@ namespace ASPBankPassbook
                 arrayBranchAdd = Convert.ToString(entity.BranchAddress).Split('*');
 
             }
-            // Pieces are packed onto three lines: 0 and 1 on the first, 2 and 3 on the second, 4
-            // to 6 on the third. The example above gives "A,B,", "D,S," and "INDIA PIN-123". Piece
-            // 0 is not trimmed. Any piece past index 6 is never printed, so a stored address with
-            // many commas can push the PIN part off the page. A null Address still works, because
-            // null concatenates as "": it gives a leading empty piece and a first line of ",D,".
+            // Pieces are packed onto three lines: 0 and 1 on the first, 2 and 3 on the second, the
+            // rest on the third. The example above gives "A,B,", "D,S," and "INDIA PIN-123". Piece
+            // 0 is not trimmed. A null Address still works, because null concatenates as "": it
+            // gives a leading empty piece and a first line of ",D,".
             if (arrayCustAddress.Length > 0)
             { CustAdd_1 = arrayCustAddress[0]; }
             if (arrayCustAddress.Length > 1)
@@ -72,7 +72,7 @@ namespace ASPBankPassbook
             if (arrayCustAddress.Length > 5)
             { CustAdd_3 = CustAdd_3 + "," + arrayCustAddress[5].Trim(); }
             if (arrayCustAddress.Length > 6)
-            { CustAdd_3 = CustAdd_3 + "," + arrayCustAddress[6].Trim(); }
+            { CustAdd_3 = CustAdd_3 + "," + string.Join(",", arrayCustAddress.Skip(6).Select(part => part.Trim())); }
 
             // This null check is needed here, unlike for the customer array, because BranchAddress
             // gets no text added before the split.
@@ -84,10 +84,10 @@ namespace ASPBankPassbook
             { BranchAdd_3 = arrayBranchAdd[2].Trim(); }
 
             string outputFileName = string.Empty;
-            // Every call writes the same file in the application root, and FileMode.Create
-            // truncates it, so the file holds only the most recent passbook. The path is not
-            // returned, so the caller has to know it.
-            outputFileName = HttpRuntime.AppDomainAppPath + "Sample-PDF-File.pdf";
+            // Every call of a session writes the session's file, and FileMode.Create truncates it,
+            // so the file holds only the session's most recent passbook. The path is not
+            // returned, so the caller reads it from FilePath.
+            outputFileName = FilePath;
             // A4 is 595 x 842 pt. Left and right margins of 10 leave 575 pt for the tables. The
             // 310 pt top margin makes flowing content start at y = 842 - 310 = 532, leaving the
             // band above it for the absolutely placed images. The bottom margin is 0, so rows can
@@ -111,9 +111,9 @@ namespace ASPBankPassbook
             bank_name.SetAbsolutePosition(180, 530);
             bank_name.ScaleAbsolute(240, 35);
             doc.Add(bank_name);
-            // Exceptions raised while building the rows are caught and not rethrown, so the caller
-            // gets no signal. The file is closed with whatever rows were already added. Failures
-            // in the code above this block, such as a missing image, throw to the caller as usual.
+            // Exceptions raised while building the rows close the file with whatever rows were
+            // already added and go on to the caller, as failures in the code above this block,
+            // such as a missing image, do.
             try
             {
                 // Each of the first three tables prints one branch address line, centred in its
@@ -856,6 +856,7 @@ namespace ASPBankPassbook
             {
                 {
                     doc.Close();
+                    throw;
                 }
             }
             finally

@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using System.IO;
+using System.Linq;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Net.Mail;
@@ -18,7 +19,7 @@ namespace ASPBankPassbook
         #region Download in PassBook
 
         /// <summary>
-        /// Writes the PDF to a file under the application root and returns nothing. It also
+        /// Writes the PDF to the session's file (FilePath) and returns nothing. It also
         /// rewrites entity.Address as a side effect.
         /// </summary>
         public void createWithLogoBGVBPDFUrl(newEntryEntity entity)
@@ -52,9 +53,9 @@ namespace ASPBankPassbook
             // STATE" and " INDIA PIN-123456".
             if (reTitleArray.Length > 0)
             {
-                // Part 0 is kept untrimmed. The seven parts fill three printed lines: 0 and 1,
-                // then 2 and 3, then 4 to 6. Parts past index 6 are dropped. Example: "H NO 5,MAIN
-                // ROAD,", then "DIST,STATE,", then "INDIA PIN-123456".
+                // Part 0 is kept untrimmed. The parts fill three printed lines: 0 and 1, then 2
+                // and 3, then the rest. Example: "H NO 5,MAIN ROAD,", then "DIST,STATE,", then
+                // "INDIA PIN-123456".
                 reBFAddr1 = reTitleArray[0];
             }
             if (reTitleArray.Length > 1)
@@ -79,7 +80,7 @@ namespace ASPBankPassbook
             }
             if (reTitleArray.Length > 6)
             {
-                reBFAddr3 = reBFAddr3 + ',' + reTitleArray[6].Trim();
+                reBFAddr3 = reBFAddr3 + ',' + string.Join(",", reTitleArray.Skip(6).Select(part => part.Trim()));
             }
             // With no branch address, the branch name stays empty and both following lines become
             // a single space.
@@ -106,9 +107,9 @@ namespace ASPBankPassbook
                 reBBrcAddr2 = " ";
             }
             string filename = string.Empty;
-            // Every call writes to this one fixed path in the application root. FileMode.Create
-            // overwrites the file left by the previous call.
-            filename =  HttpRuntime.AppDomainAppPath + "Sample-PDF-File.pdf";
+            // Every call writes to the session's file. FileMode.Create overwrites the file left by
+            // the session's previous call.
+            filename =  FilePath;
 
 
             // Margins are in points on the 595 by 842 A4 page. The 292 point top margin starts the
@@ -132,8 +133,8 @@ namespace ASPBankPassbook
             doc.Add((IElement)img);
             
 
-            // Failures while adding tables are caught here and do not reach the caller. Whatever
-            // was written before the failure stays in the file.
+            // Failures while adding tables close the file with whatever was written before the
+            // failure, and go on to the caller.
             try
             {
 
@@ -398,6 +399,7 @@ namespace ASPBankPassbook
             catch (Exception ex)
             {
                 doc.Close();
+                throw;
             }
             finally
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using System.IO;
+using System.Linq;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -12,9 +13,9 @@ namespace ASPBankPassbook
     public partial class PDFClass
     {
         /// <summary>
-        /// Writes the passbook front page for entity to Sample-PDF-File.pdf in the application root
-        /// and returns nothing, so the caller reads the file from that path. IFSCCode, MICRCode and
-        /// Gender are also dereferenced directly, so each must be non-null.
+        /// Writes the passbook front page for entity to the session's file and returns nothing, so
+        /// the caller reads the file from FilePath. IFSCCode, MICRCode and Gender are also
+        /// dereferenced directly, so each must be non-null.
         /// </summary>
         public void createBGVBPDFUrl(newEntryEntity entity)
         {
@@ -81,13 +82,11 @@ namespace ASPBankPassbook
             {
                 strAddress3 = strAddress3 + "," + addSepratedBySpllitArray[5].Trim();
             }
-            // Only parts 0 to 6 are printed, and anything after the seventh comma-separated part
-            // is dropped. The concatenation above always adds three parts, so a stored address of
-            // up to four parts prints in full. A fifth part pushes the "INDIA PIN-" part to index
-            // 7, where it is lost.
+            // Parts from 6 on all go on the third row, so the "INDIA PIN-" part is printed however
+            // many commas the stored address holds.
             if (addSepratedBySpllitArray.Length > 6)
             {
-                strAddress3 = strAddress3 + "," + addSepratedBySpllitArray[6].Trim();
+                strAddress3 = strAddress3 + "," + string.Join(",", addSepratedBySpllitArray.Skip(6).Select(part => part.Trim()));
             }
             //Branch Address Seperated
 
@@ -119,9 +118,9 @@ namespace ASPBankPassbook
             }
 
             string strFileHTTP = string.Empty;
-            // Every call writes to this one fixed name in the application root, replacing the
-            // previous file. Requests running at the same time target the same path.
-            strFileHTTP = System.Web.HttpRuntime.AppDomainAppPath + "Sample-PDF-File.pdf";
+            // Every call writes to the session's file, replacing the session's previous one.
+            // Requests of other sessions running at the same time write files of their own.
+            strFileHTTP = FilePath;
 
             //Create PDF Table
 
@@ -391,9 +390,10 @@ namespace ASPBankPassbook
             }
             catch (Exception ex)
             {
-                // Any exception raised during layout is caught and discarded. The caller is not
-                // told, and the file is closed with whatever rows were added before the failure.
+                // The file is closed with whatever rows were added before the failure, and the
+                // failure goes on to the caller.
                 doc.Close();
+                throw;
             }
             finally
             {

@@ -55,7 +55,7 @@
             <asp:TemplateField HeaderText="">
                 <ItemTemplate>
                     <asp:Label ID="lblDtlId" runat="server" Visible="false" Text='<%# Eval("Id") %>' />
-                    <asp:Label ID="lblDtlPassword" runat="server" Visible="false" Text='<%# Eval("Password") %>' />
+                    <asp:Label ID="lblDtlPassword" runat="server" Visible="false" />
                     <asp:Label ID="lblDtlIsBlock" runat="server" Visible="false" Text='<%# Eval("IsBlock") %>' />
                     <asp:Label ID="lblDtlExtraCondition" runat="server" Visible="false" Text='<%# Eval("ExtraCondition") %>' />
                 </ItemTemplate>

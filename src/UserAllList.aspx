@@ -68,7 +68,7 @@
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="Password">
                         <ItemTemplate>
-                            <asp:Label ID="lblDtlPassword" runat="server" Visible="false" Text='<%# Eval("Password") %>' />
+                            <asp:Label ID="lblDtlPassword" runat="server" Visible="false" />
                         </ItemTemplate>
                     </asp:TemplateField>
                     <asp:TemplateField HeaderText="Blocked">

@@ -17,6 +17,11 @@ namespace ASPBankPassbook
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            // A postback after the session has ended goes back to the login page too.
+            if (IsPostBack && Session["userInfo"] == null)
+            {
+                Response.Redirect("index.aspx");
+            }
             if (!IsPostBack)
             {
                 if (Session["userInfo"] != null)
@@ -42,7 +47,7 @@ namespace ASPBankPassbook
             UtilitiesClass dal = new UtilitiesClass();
             ds = dal.GetAllUserList(REL_PATH, SearchText, true, ((UserEntity)Session["userInfo"]).UserName);
 
-            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
+            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0] != null)
             {
                 gv_UserDetails.DataSource = ds.Tables[0];
                 gv_UserDetails.DataBind();
@@ -160,7 +165,7 @@ namespace ASPBankPassbook
                 if (ds != null && ds.Tables.Count > 0 && ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0 && Convert.ToUInt32(Count) > 0)
                 {
                     var Month = from myRow in ds.Tables[0].AsEnumerable() 
-                                where Convert.ToDateTime(myRow["CreatedOn"]).Month == DateTime.Now.Month
+                                where Convert.ToDateTime(myRow["CreatedOn"]).Month == DateTime.Now.Month && Convert.ToDateTime(myRow["CreatedOn"]).Year == DateTime.Now.Year
                                 select myRow;
                     if (Month.ToList().Count == 0) return;
                     gv_AccountDetails.DataSource = Month.CopyToDataTable();
@@ -280,11 +285,12 @@ namespace ASPBankPassbook
             Response.ClearContent();
             Response.ClearHeaders();
             Response.Charset = "";
-            string FileName = ((UserEntity)Session["userInfo"]).UserName+"_"+ DateTime.Now.ToShortDateString() + ".xlsx";
+            string FileName = ((UserEntity)Session["userInfo"]).UserName+"_"+ DateTime.Now.ToShortDateString() + ".xls";
             StringWriter strwritter = new StringWriter();
             HtmlTextWriter htmltextwrtter = new HtmlTextWriter(strwritter);
             Response.Cache.SetCacheability(HttpCacheability.NoCache);
-            Response.ContentType = "application/vnd.openxmlformats-officedocument.spreadsheetml.sheet";
+            // The grid is written as HTML, which a spreadsheet opens as an .xls workbook.
+            Response.ContentType = "application/vnd.ms-excel";
             Response.AddHeader("Content-Disposition", "attachment;filename=" + FileName);
             gv_AccountDetails.GridLines = GridLines.Both;
             gv_AccountDetails.HeaderStyle.Font.Bold = true;

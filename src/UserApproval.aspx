@@ -59,7 +59,7 @@
                             <asp:LinkButton ID="lnkApprove" runat="server" CommandName="Approve" CommandArgument='<%# Eval("Id") %>' Text="Approve" />
                             | <asp:LinkButton ID="lnkReject" runat="server" CommandName="Reject" CommandArgument='<%# Eval("Id") %>' Text="Reject" OnClientClick="return confirm('Reject this user?');" />
                             <asp:Label ID="lblDtlId" runat="server" Visible="false" Text='<%# Eval("Id") %>' />
-                            <asp:Label ID="lblDtlPassword" runat="server" Visible="false" Text='<%# Eval("Password") %>' />
+                            <asp:Label ID="lblDtlPassword" runat="server" Visible="false" />
                             <asp:Label ID="lblDtlIsBlock" runat="server" Visible="false" Text='<%# Eval("IsBlock") %>' />
                             <asp:Label ID="lblDtlExtraCondition" runat="server" Visible="false" Text='<%# Eval("ExtraCondition") %>' />
                         </ItemTemplate>

@@ -14,6 +14,11 @@ namespace ASPBankPassbook
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            // A postback after the session has ended goes back to the login page too.
+            if (IsPostBack && Session["userInfo"] == null)
+            {
+                Response.Redirect("index.aspx");
+            }
             if (!IsPostBack)
             {
                 if (Session["userInfo"] != null)
@@ -34,7 +39,7 @@ namespace ASPBankPassbook
             UtilitiesClass dal = new UtilitiesClass();
             ds = dal.GetAllUserList(REL_PATH, SearchText, false, ((UserEntity)Session["userInfo"]).UserName);
 
-            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0] != null && ds.Tables[0].Rows.Count > 0)
+            if (ds != null && ds.Tables.Count > 0 && ds.Tables[0] != null)
             {
                 gv_UserApproval.DataSource = ds.Tables[0];
                 gv_UserApproval.DataBind();
@@ -103,7 +108,7 @@ namespace ASPBankPassbook
         protected void gv_UserApproval_PageIndexChanging(object sender, GridViewPageEventArgs e)
         {
             gv_UserApproval.PageIndex = e.NewPageIndex;
-            populateGrid(string.Empty);
+            populateGrid(txtSearchUser.Text);
         }
     }
 }

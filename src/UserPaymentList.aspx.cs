@@ -13,6 +13,11 @@ namespace ASPBankPassbook
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            // A postback after the session has ended goes back to the login page too.
+            if (IsPostBack && Session["userInfo"] == null)
+            {
+                Response.Redirect("index.aspx");
+            }
             if (!IsPostBack)
             {
                 if(Session["userInfo"]!=null)
@@ -31,7 +36,7 @@ namespace ASPBankPassbook
             DataSet dsData = new DataSet();
             UtilitiesClass objUC = new UtilitiesClass();
             dsData = objUC.GetAllUserPaymentList(REL_PATH, SearchText, ((UserEntity)Session["userInfo"]).UserName,0);
-            if ((((dsData != null) && (dsData.Tables.Count > 0)) && (dsData.Tables[0] != null)) && (dsData.Tables[0].Rows.Count > 0))
+            if (((dsData != null) && (dsData.Tables.Count > 0)) && (dsData.Tables[0] != null))
             {
                 gv_UserPaymentList.DataSource = dsData.Tables[0];
                 gv_UserPaymentList.DataBind();

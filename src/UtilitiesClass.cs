@@ -66,7 +66,7 @@ public class UtilitiesClass
 
     public int InsertUpdateAccount(newEntryEntity entity)
     {
-        SqlConnection conn = (SqlConnection)MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().OpenConnection();
+        using SqlConnection conn = (SqlConnection)MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().OpenConnection();
 
         System.Data.SqlClient.SqlParameter[] parms = new System.Data.SqlClient.SqlParameter[]
         {
@@ -119,7 +119,7 @@ public class UtilitiesClass
 
         };
 
-        SqlCommand cmd = new SqlCommand();
+        using SqlCommand cmd = new SqlCommand();
         cmd.Connection = conn;
         cmd.CommandType = CommandType.StoredProcedure;
         cmd.CommandText = "[sybedex].Account_InsertUpdate";
@@ -168,7 +168,7 @@ public class UtilitiesClass
 
     public int UserInsertUpdate(UserEntity entity)
     {
-        SqlConnection conn = (SqlConnection)MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().OpenConnection();
+        using SqlConnection conn = (SqlConnection)MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().OpenConnection();
 
         System.Data.SqlClient.SqlParameter[] parms = new System.Data.SqlClient.SqlParameter[]
         {
@@ -199,7 +199,7 @@ public class UtilitiesClass
 			new System.Data.SqlClient.SqlParameter("@IsPrefix", System.Data.SqlDbType.Bit){ Value=entity.IsPrefix}
         };
 
-        SqlCommand cmd = new SqlCommand();
+        using SqlCommand cmd = new SqlCommand();
         cmd.Connection = conn;
         cmd.CommandType = CommandType.StoredProcedure;
         cmd.CommandText = "[sybedex].User_InsertUpdate";
@@ -302,7 +302,7 @@ public class UtilitiesClass
 
 	public int InsertUpdatePayment(PaymentEntity entity)
     {
-        SqlConnection conn = (SqlConnection)MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().OpenConnection();
+        using SqlConnection conn = (SqlConnection)MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().OpenConnection();
 
         System.Data.SqlClient.SqlParameter[] parms = new System.Data.SqlClient.SqlParameter[]
         {
@@ -321,7 +321,7 @@ public class UtilitiesClass
 
         };
 
-        SqlCommand cmd = new SqlCommand();
+        using SqlCommand cmd = new SqlCommand();
         cmd.Connection = conn;
         cmd.CommandType = CommandType.StoredProcedure;
         cmd.CommandText = "[sybedex].UserPayment_InsertUpdate";

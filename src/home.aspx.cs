@@ -48,9 +48,11 @@ namespace ASPBankPassbook
             Response.Redirect("AccountDetailsNew.aspx");
         }
 
-        [WebMethod]
+        [WebMethod(EnableSession = true)]
         public static List<string> getCustomerNames(string prefixText, string userName)
         {
+            // The accounts searched are the logged-in user's, whatever name the caller hands in.
+            userName = ((UserEntity)HttpContext.Current.Session["userInfo"]).UserName;
             List<string> customers = new List<string>();
             using (System.Data.SqlClient.SqlConnection con = new System.Data.SqlClient.SqlConnection())
             {

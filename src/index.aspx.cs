@@ -37,6 +37,8 @@ namespace ASPBankPassbook
                             user.LastName = dsResult.Tables[0].Rows[0]["LastName"].ToString();
                             user.Id = Convert.ToInt32(dsResult.Tables[0].Rows[0]["Id"]);
                             user.IsAdmin = Convert.ToBoolean(dsResult.Tables[0].Rows[0]["IsAdmin"]);
+                            user.IsBlock = Convert.ToBoolean(dsResult.Tables[0].Rows[0]["IsBlock"]);
+                            user.IsApproved = Convert.ToBoolean(dsResult.Tables[0].Rows[0]["IsApproved"]);
                             user.ExpiredDate = Convert.ToDateTime(dsResult.Tables[0].Rows[0]["ExpiredDate"]);
                             user.BankPrint = Convert.ToString(dsResult.Tables[0].Rows[0]["BankPrint"]);
                             user.FullName = Convert.ToString(dsResult.Tables[0].Rows[0]["FullName"]);

@@ -216,6 +216,8 @@ namespace ASPBankPassbook
                     objEntityNew.LastName = usrDS.Tables[0].Rows[0]["LastName"].ToString();
                     objEntityNew.Id = Convert.ToInt32(usrDS.Tables[0].Rows[0]["Id"]);
                     objEntityNew.IsAdmin = Convert.ToBoolean(usrDS.Tables[0].Rows[0]["IsAdmin"]);
+                    objEntityNew.IsBlock = Convert.ToBoolean(usrDS.Tables[0].Rows[0]["IsBlock"]);
+                    objEntityNew.IsApproved = Convert.ToBoolean(usrDS.Tables[0].Rows[0]["IsApproved"]);
                     objEntityNew.ExpiredDate = Convert.ToDateTime(usrDS.Tables[0].Rows[0]["ExpiredDate"]);
                     objEntityNew.BankPrint = Convert.ToString(usrDS.Tables[0].Rows[0]["BankPrint"]);
                     objEntityNew.FullName = Convert.ToString(usrDS.Tables[0].Rows[0]["FullName"]);

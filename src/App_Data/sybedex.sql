@@ -122,7 +122,8 @@ LANGUAGE sql AS $$
     WHERE u.username = $1 AND u.password = $2 AND NOT u.isblock AND NOT u.isreject
 $$;
 
--- Insert when id is 0, else update that user; returns the rows changed.
+-- Insert when id is 0, else update that user; returns the rows changed. The user pages never show a
+-- password, so an update that hands over none keeps the stored one.
 CREATE OR REPLACE FUNCTION sybedex.user_insertupdate(id integer, username varchar, password varchar, firstname varchar,
     lastname varchar, mobilenumber varchar, emailid varchar, createdon timestamp, createdby varchar, modifiedon timestamp,
     modifiedby varchar, isadmin boolean, isblock boolean, isapproved boolean, expireddate timestamp, bankprint varchar,
@@ -140,7 +141,7 @@ BEGIN
             modifiedon, modifiedby, isadmin, isblock, isapproved, expireddate, bankprint, extracondition, merchantid,
             branchname, branchaddress, branchcode, ifsccode, micrcode, shopename, isprefix);
     ELSE
-        UPDATE sybedex.users u SET username = coalesce(username, u.username), password = coalesce(password, u.password),
+        UPDATE sybedex.users u SET username = coalesce(username, u.username), password = coalesce(nullif(password, ''), u.password),
             firstname = coalesce(firstname, u.firstname), lastname = coalesce(lastname, u.lastname),
             mobilenumber = coalesce(mobilenumber, u.mobilenumber), emailid = coalesce(emailid, u.emailid),
             modifiedon = modifiedon, modifiedby = modifiedby, isblock = isblock, expireddate = expireddate,

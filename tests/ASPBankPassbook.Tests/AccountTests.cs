@@ -14,7 +14,7 @@ public class AccountTests
         return new Dictionary<string, string>
         {
             ["txtCustName"] = name, ["txtAccountNumber"] = accountNumber, ["txtMobileNo"] = "9830012345",
-            ["txtAddress"] = "H NO 5, TEMPLE STREET", ["txtCustDist"] = "Howrah", ["txtCustState"] = "WEST BENGAL",
+            ["txtAddress"] = "H NO 5, TEMPLE STREET, WARD 3, NEAR KALI MANDIR, SANTRAGACHI", ["txtCustDist"] = "Howrah", ["txtCustState"] = "WEST BENGAL",
             ["txtPinCode"] = "711101", ["ddlGender"] = "FEMALE", ["ddlMaritalStatus"] = "SINGLE", ["txtSDWHO"] = "RAM DAS",
             ["txtOpeningDate"] = "01-02-2024", ["txtIssueDate"] = "02-02-2024", ["txtDOB"] = "03-04-1990", [button] = "x",
         };
@@ -38,7 +38,7 @@ public class AccountTests
 
     static async Task<string> PdfText(Browser browser)
     {
-        using PdfDocument pdf = PdfDocument.Open(await browser.DownloadBytes("Sample-PDF-File.pdf"));
+        using PdfDocument pdf = PdfDocument.Open(await browser.DownloadBytes("PassbookPdf.ashx"));
         return string.Join(" ", pdf.GetPage(1).GetWords().Select(word => word.Text));
     }
 
@@ -65,6 +65,9 @@ public class AccountTests
         Assert.Contains(secondNumber, user.Html);
         await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = "eena kum", ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });
         Assert.Contains(accountNumber, user.Html);
+        await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = "no such name", ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });
+        Assert.DoesNotContain(accountNumber, user.Html);
+        await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = "", ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });
 
         await user.ClickRowLink(accountNumber, "lblDtlCustName");
         Assert.Contains("ShowPopup();", user.Html);
@@ -76,7 +79,11 @@ public class AccountTests
         await user.ClickRowLink(accountNumber, "lblDtlCustName");
         await user.Click("btnSubmit");
         await user.ClickRowLink(accountNumber, "lblDtlCustName");
-        Assert.Contains(">\r\nH NO 5, TEMPLE STREET</textarea>", user.Html);
+        Assert.Contains(">\r\nH NO 5, TEMPLE STREET, WARD 3, NEAR KALI MANDIR, SANTRAGACHI</textarea>", user.Html);
+
+        user.EndSession();
+        await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = "eena kum", ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });
+        Assert.EndsWith("index.aspx", user.Url.AbsolutePath);
     }
 
     [Fact]
@@ -86,15 +93,39 @@ public class AccountTests
         await user.Get("AccountDetailsNew.aspx");
         string first = NewAccountNumber();
         await user.Post(Account("FIRST " + userName, first));
-        for (int i = 0; i < 10; i++)
+        List<string> accounts = new List<string> { first };
+        for (int i = 0; i < 11; i++)
         {
+            accounts.Add(NewAccountNumber());
             await user.Get("AccountDetailsNew.aspx");
-            await user.Post(Account("NEXT " + userName, NewAccountNumber()));
+            await user.Post(Account("NEXT " + userName, accounts[^1]));
         }
         await user.Get("AccountDetails.aspx");
         Assert.DoesNotContain(first, user.Html);
         await user.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = user.NameOf("gv_AccountDetails"), ["__EVENTARGUMENT"] = "Page$2" });
         Assert.Contains(first, user.Html);
+        await user.Get("AccountDetails.aspx");
+        await SearchPageTwo(user, first, accounts[1]);
+
+        foreach (string account in accounts.AsEnumerable().Reverse())
+        {
+            await user.Get("AccountDetails.aspx");
+            await user.ClickRowLink(account, "lnkDelete");
+        }
+        await user.Get("AccountDelete.aspx");
+        await SearchPageTwo(user, first, accounts[1]);
+        user.EndSession();
+        await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = "NEXT", ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });
+        Assert.EndsWith("index.aspx", user.Url.AbsolutePath);
+    }
+
+    // The second page of a search for the eleven NEXT accounts holds the oldest of them, not FIRST.
+    static async Task SearchPageTwo(Browser user, string first, string oldestNext)
+    {
+        await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = "NEXT", ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });
+        await user.Post(new Dictionary<string, string> { ["__EVENTTARGET"] = user.NameOf("gv_AccountDetails"), ["__EVENTARGUMENT"] = "Page$2" });
+        Assert.Contains(oldestNext, user.Html);
+        Assert.DoesNotContain(first, user.Html);
     }
 
     [Fact]
@@ -103,14 +134,21 @@ public class AccountTests
         (Browser user, string userName, string name, string accountNumber) = await UserWithAccount();
         string found = await user.PostJson("home.aspx/getCustomerNames", "{\"prefixText\":\"" + userName.Substring(0, 6).ToLower() + "\",\"userName\":\"" + userName + "\"}");
         Assert.Contains(name + "-" + accountNumber, found);
-        (Browser other, string otherName) = await Browser.ApprovedUser();
+        (Browser other, string otherName, string otherCustomer, string otherAccount) = await UserWithAccount();
         Assert.DoesNotContain(accountNumber, await other.PostJson("home.aspx/getCustomerNames", "{\"prefixText\":\"" + userName + "\",\"userName\":\"" + otherName + "\"}"));
+        Assert.DoesNotContain(accountNumber, await other.PostJson("home.aspx/getCustomerNames", "{\"prefixText\":\"" + userName + "\",\"userName\":\"admin\"}"));
 
         await user.Get("AccountDetailsNew.aspx?accountNo=" + accountNumber);
         Assert.Equal(name, user.Value("txtCustName"));
         await user.ClickLink("btnPrint");
-        Assert.Contains("<iframe src='Sample-PDF-File.pdf'", user.Html);
+        Assert.Contains("<iframe src='PassbookPdf.ashx'", user.Html);
+        // Another user's print leaves this user's passbook as it is, and no visitor fetches one.
+        await other.Get("AccountDetailsNew.aspx?accountNo=" + otherAccount);
+        await other.ClickLink("btnPrint");
         Assert.Contains(name, await PdfText(user));
+        Assert.Contains(otherCustomer, await PdfText(other));
+        await Assert.ThrowsAsync<HttpRequestException>(() => new Browser().DownloadBytes("Sample-PDF-File.pdf"));
+        await Assert.ThrowsAsync<HttpRequestException>(() => new Browser().DownloadBytes("App_Data/sybedex.sql"));
     }
 
     [Theory]
@@ -130,6 +168,7 @@ public class AccountTests
             string text = await PdfText(user);
             Assert.Contains(name.Split(' ')[0], text);
             Assert.Contains("TEMPLE", text);
+            Assert.Contains("711101", text);
         }
 
         await user.ClickRowLink(accountNumber, "lblDtlCustName");
@@ -163,6 +202,16 @@ public class AccountTests
         Assert.Equal("SINGLE", user.Selected("ddlMaritalStatus"));
         Assert.Equal("30012345678", user.Value("txtAccountNumber"));
         Assert.Contains("VILL PALASHI PO NADIA", user.Html);
+
+        // A shorter form, with a short reference line, fills what it holds.
+        builder = new PdfDocumentBuilder();
+        page = builder.AddPage(PageSize.A4);
+        font = builder.AddStandard14Font(Standard14Font.Helvetica);
+        page.AddText("Account No 30012345679", 10, new PdfPoint(50, 800), font);
+        page.AddText("Reference 12", 10, new PdfPoint(50, 780), font);
+        await user.Get("AccountDetailsNew.aspx");
+        await user.Post(new Dictionary<string, string> { ["tnUploadPDF"] = "Upload PDF" }, ("fu01", "form.pdf", builder.Build()));
+        Assert.Equal("30012345679", user.Value("txtAccountNumber"));
     }
 
     [Fact]
@@ -175,6 +224,8 @@ public class AccountTests
         Assert.DoesNotContain(accountNumber, await user.PostJson("home.aspx/getCustomerNames", "{\"prefixText\":\"" + accountNumber + "\",\"userName\":\"" + userName + "\"}"));
 
         await user.Get("AccountDelete.aspx");
+        await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = "no such name", ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });
+        Assert.DoesNotContain(accountNumber, user.Html);
         await user.Post(new Dictionary<string, string> { ["txtSearchAccount"] = accountNumber, ["__EVENTTARGET"] = user.NameOf("lnkBtnSearch") });
         await user.ClickRowLink(accountNumber, "lblDtlAccountNumber");
         Assert.Contains("ShowPopup();", user.Html);

@@ -12,7 +12,13 @@ public class Browser
     public const string Site = "http://127.0.0.1:8080/";
     public const string AdminPassword = "admin@123";
 
-    readonly HttpClient http = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(Site) };
+    readonly CookieContainer cookies = new CookieContainer();
+    readonly HttpClient http;
+
+    public Browser()
+    {
+        http = new HttpClient(new HttpClientHandler { CookieContainer = cookies }) { BaseAddress = new Uri(Site) };
+    }
 
     public string Html { get; private set; }
     public byte[] Bytes { get; private set; }
@@ -74,6 +80,18 @@ public class Browser
             .Select(input => new KeyValuePair<string, string>(Attribute(input.Value, "name"), Attribute(input.Value, "value") ?? ""));
         return await Load(await http.PostAsync(new Uri(Url, Attribute(form.Groups[1].Value, "action")), new FormUrlEncodedContent(fields)));
     }
+
+    // Forgets the session cookie, as when the session has ended on the server; the page stays.
+    public void EndSession()
+    {
+        foreach (Cookie cookie in cookies.GetAllCookies())
+        {
+            cookie.Expired = true;
+        }
+    }
+
+    // What the page's view state holds, as text.
+    public string ViewState => System.Text.Encoding.UTF8.GetString(Convert.FromBase64String(Attribute(Regex.Match(Html, "<input[^>]*id=\"__VIEWSTATE\"[^>]*>").Value, "value")));
 
     public async Task<byte[]> DownloadBytes(string path)
     {

@@ -1,3 +1,4 @@
+using System.Diagnostics;
 using Xunit;
 
 namespace ASPBankPassbook.Tests;
@@ -22,9 +23,11 @@ public class UserTests
         Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
         await admin.Get("UserApproval.aspx");
         await admin.Post(Fields("txtSearchUser", userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        await NoMatchEmptiesTheList(admin, "txtSearchUser", userName);
         await admin.ClickRowLink(userName, "lblDtlUserName");
         Assert.Equal(userName, admin.Value("txtUserName"));
         Assert.Equal("SBI", admin.Selected("ddlBankPrint"));
+        ShowsNoPassword(admin);
 
         await admin.ClickRowLink(userName, "lnkApprove");
         Assert.DoesNotContain(userName, admin.Html);
@@ -43,8 +46,10 @@ public class UserTests
 
         await admin.Get("UserReject.aspx");
         await admin.Post(Fields("txtSearchUser", userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        await NoMatchEmptiesTheList(admin, "txtSearchUser", userName);
         await admin.ClickRowLink(userName, "lblDtlFirstName");
         Assert.Equal(userName, admin.Value("txtUserName"));
+        ShowsNoPassword(admin);
         await user.LogIn(userName, "pass1");
         Assert.Equal("Invalid Username and Password.", user.Alert);
     }
@@ -56,9 +61,11 @@ public class UserTests
         Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
         await admin.Get("UserAllList.aspx");
         await admin.Post(Fields("txtSearchAccount", userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        await NoMatchEmptiesTheList(admin, "txtSearchAccount", userName);
         await admin.ClickRowLink(userName, "lblDtlUserName");
         Assert.EndsWith("UserDetails.aspx", admin.Url.AbsolutePath);
         Assert.Equal(userName, admin.Value("txtUserName"));
+        ShowsNoPassword(admin);
         await admin.Post(Fields("txtFirstName", "Mohan", "btnSubmit", "Save"));
         await admin.Get("UserAllList.aspx");
         Assert.Contains("Mohan", admin.Text);
@@ -85,6 +92,36 @@ public class UserTests
         Assert.DoesNotContain(userName, admin.Html);
         await admin.Get("UserReject.aspx");
         Assert.Contains(userName, admin.Html);
+        await admin.Get("UserAllList.aspx");
+        admin.EndSession();
+        await admin.Post(Fields("txtSearchAccount", userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        Assert.EndsWith("index.aspx", admin.Url.AbsolutePath);
+    }
+
+    // A search that matches no one leaves no row of the earlier list.
+    static async Task NoMatchEmptiesTheList(Browser admin, string searchBox, string userName)
+    {
+        Assert.Contains(userName, admin.Html);
+        await admin.Post(Fields(searchBox, "no such user", "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        Assert.DoesNotContain(userName, admin.Html);
+        await admin.Post(Fields(searchBox, userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+    }
+
+    // The page, its view state included, holds no user's password.
+    static void ShowsNoPassword(Browser admin)
+    {
+        Assert.DoesNotContain("pass1", admin.Html);
+        Assert.DoesNotContain("pass1", admin.ViewState);
+    }
+
+    // Runs SQL on the site's database, for what no page makes: an account of an earlier year.
+    static void Sql(string sql)
+    {
+        ProcessStartInfo start = new ProcessStartInfo("psql", new[] { "-h", "127.0.0.1", "-U", "sybedex", "-d", "sybedex", "-c", sql });
+        start.Environment["PGPASSWORD"] = "sybedex";
+        using Process psql = Process.Start(start);
+        psql.WaitForExit();
+        Assert.Equal(0, psql.ExitCode);
     }
 
     [Fact]
@@ -93,6 +130,8 @@ public class UserTests
         (Browser user, string userName) = await Browser.ApprovedUser();
         await user.Get("AccountDetailsNew.aspx");
         await user.Post(Fields("txtCustName", "GITA RANI", "txtAccountNumber", "5" + userName.Substring(1), "btnSubmit", "Submit"));
+        await user.Post(Fields("txtCustName", "OLD RANI", "txtAccountNumber", "6" + userName.Substring(1), "btnSubmit", "Submit"));
+        Sql("UPDATE sybedex.allaccount SET createdon = createdon - interval '1 year' WHERE accountnumber = '6" + userName.Substring(1) + "'");
         Browser admin = await new Browser().LogIn("admin", Browser.AdminPassword);
         await admin.Get("UserAllList.aspx");
 
@@ -100,11 +139,13 @@ public class UserTests
         Assert.Contains("ShowGridPopup();", admin.Html);
         Assert.Contains("GITA RANI", admin.Text);
         Assert.Contains(DateTime.Now.ToString("dd-MM-yyyy"), admin.Text);
+        Assert.Contains("OLD RANI", admin.Text);
         await admin.ClickRowLink(userName, "lnkbtnMonthlyCount");
         Assert.Contains("GITA RANI", admin.Text);
+        Assert.DoesNotContain("OLD RANI", admin.Text);
 
         await admin.Click("btnDownload");
-        Assert.Equal("application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", admin.ContentType);
+        Assert.Equal("application/vnd.ms-excel", admin.ContentType);
         Assert.Contains("GITA RANI", admin.Html);
     }
 
@@ -160,6 +201,8 @@ public class UserTests
         Assert.Equal("Upload receipt Successfully......", user.Alert);
 
         await admin.Get("UserPaymentList.aspx");
+        await admin.Post(Fields("txtSearchUser", userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        await NoMatchEmptiesTheList(admin, "txtSearchUser", userName);
         Assert.Contains("UTR" + userName, admin.Html);
         Assert.Contains("01-01-2020", admin.Text);
         await admin.ClickRowLink("UTR" + userName, "lnkApprovePayment");
@@ -171,6 +214,9 @@ public class UserTests
         await admin.ClickRowLink("UTR" + userName, "lnkDeletePayment");
         await admin.Get("UserPaymentList.aspx");
         Assert.DoesNotContain("UTR" + userName, admin.Html);
+        admin.EndSession();
+        await admin.Post(Fields("txtSearchUser", userName, "__EVENTTARGET", admin.NameOf("lnkBtnSearch")));
+        Assert.EndsWith("index.aspx", admin.Url.AbsolutePath);
     }
 
     static string Row(string html, string rowText)
@@ -204,5 +250,10 @@ public class UserTests
         Assert.Equal("Invalid Username and Password.", user.Alert);
         await user.LogIn(userName, "pass2");
         Assert.EndsWith("home.aspx", user.Url.AbsolutePath);
+
+        await user.Get("ChangePassword.aspx");
+        user.EndSession();
+        await user.Post(Fields("txtOldPassword", "pass2", "txtNewPassword", "pass3", "txtConfirmPassword", "pass3", "btnSubmit", "x"));
+        Assert.EndsWith("index.aspx", user.Url.AbsolutePath);
     }
 }

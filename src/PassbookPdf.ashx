@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="PassbookPdf.ashx.cs" Class="ASPBankPassbook.PassbookPdf" %>
