@@ -41,11 +41,6 @@ namespace ASPBankPassbook
         protected TextBox txtPinCode;
         protected void Page_Load(object sender, EventArgs e)
         {
-            // A postback after the session has ended goes back to the login page too.
-            if (IsPostBack && Session["userInfo"] == null)
-            {
-                Response.Redirect("index.aspx");
-            }
             if (!IsPostBack)
             {
                 if (Session["userInfo"] != null)

@@ -168,6 +168,12 @@ namespace ASPBankPassbook
                     pnlMenuAdmin.Visible = false;
                 }
             }
+            else
+            {
+                // Every page on this master needs a logged-in user, a postback after the session
+                // has ended too: it runs before the page's event handlers.
+                Response.Redirect("index.aspx");
+            }
         }
 
         protected void lnkLogOut_Click(object sender, EventArgs e)
