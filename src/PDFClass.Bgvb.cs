@@ -117,11 +117,6 @@ namespace ASPBankPassbook
                 strBrAddress3 = " ";
             }
 
-            string strFileHTTP = string.Empty;
-            // Every call writes to the session's file, replacing the session's previous one.
-            // Requests of other sessions running at the same time write files of their own.
-            strFileHTTP = FilePath;
-
             //Create PDF Table
 
             //file will created in this path
@@ -129,8 +124,10 @@ namespace ASPBankPassbook
             // FileMode.Create replaces an existing file. This line and doc.Open run before the
             // try, so a locked or unwritable path throws straight to the caller. The 272pt top
             // margin leaves the upper part of the page blank, and the first row starts below it.
+            // Every call writes to the session's file, replacing the session's previous one.
+            // Requests of other sessions running at the same time write files of their own.
             // The served iTextSharp port leaves the stream open after Close; sharing lets the next call write.
-            PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(strFileHTTP, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
+            PdfWriter.GetInstance(doc, new FileStream(FilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             doc.Open();
             try
             {

@@ -24,14 +24,14 @@ namespace ASPBankPassbook
         /// </summary>
         public void createWithLogoBGVBPDFUrl(newEntryEntity entity)
         {
-            string[] reTitleArray = null;
-            string[] reBRTitleArray = null;
-            string reBFAddr1 = string.Empty;
-            string reBFAddr2 = string.Empty;
-            string reBFAddr3 = string.Empty;
-            string reBBrcName = string.Empty;
-            string reBBrcAddr1 = string.Empty;
-            string reBBrcAddr2 = string.Empty;
+            string[] addSepratedBySpllitArray = null;
+            string[] branchSepratedBySpllitArray = null;
+            string strAddress1 = string.Empty;
+            string strAddress2 = string.Empty;
+            string strAddress3 = string.Empty;
+            string strBrAddress1 = string.Empty;
+            string strBrAddress2 = string.Empty;
+            string strBrAddress3 = string.Empty;
             // This appends district, state and PIN to the caller's entity, so calling twice on one
             // entity appends them twice. CustDist and CustState must not be null, since ToUpper is
             // called on them. Example: "H NO 5, MAIN ROAD" with "dist", "state" and "123456"
@@ -40,85 +40,81 @@ namespace ASPBankPassbook
 
             if (!string.IsNullOrEmpty(entity.Address))
             {
-                 reTitleArray = Convert.ToString(entity.Address).Split(',');
+                 addSepratedBySpllitArray = Convert.ToString(entity.Address).Split(',');
             }
             if (!string.IsNullOrEmpty(entity.BranchAddress))
             {
                  // The branch address uses '*' as its separator. Part 0 is printed on the BR.
                  // ADDRESS line, and parts 1 and 2 on the two unlabeled lines below it.
-                 reBRTitleArray = Convert.ToString(entity.BranchAddress).Split('*');
+                 branchSepratedBySpllitArray = Convert.ToString(entity.BranchAddress).Split('*');
             }
-            // After the append on the address line Address is never empty, so reTitleArray is
+            // After the append on the address line Address is never empty, so addSepratedBySpllitArray is
             // always set here. With the example, the parts are "H NO 5", " MAIN ROAD", " DIST", "
             // STATE" and " INDIA PIN-123456".
-            if (reTitleArray.Length > 0)
+            if (addSepratedBySpllitArray.Length > 0)
             {
                 // Part 0 is kept untrimmed. The parts fill three printed lines: 0 and 1, then 2
                 // and 3, then the rest. Example: "H NO 5,MAIN ROAD,", then "DIST,STATE,", then
                 // "INDIA PIN-123456".
-                reBFAddr1 = reTitleArray[0];
+                strAddress1 = addSepratedBySpllitArray[0];
             }
-            if (reTitleArray.Length > 1)
+            if (addSepratedBySpllitArray.Length > 1)
             {
-                reBFAddr1 = reBFAddr1 + ',' + reTitleArray[1].Trim() + ',';
+                strAddress1 = strAddress1 + ',' + addSepratedBySpllitArray[1].Trim() + ',';
             }
-            if (reTitleArray.Length > 2)
+            if (addSepratedBySpllitArray.Length > 2)
             {
-                reBFAddr2 = reTitleArray[2].Trim();
+                strAddress2 = addSepratedBySpllitArray[2].Trim();
             }
-            if (reTitleArray.Length > 3)
+            if (addSepratedBySpllitArray.Length > 3)
             {
-                reBFAddr2 = reBFAddr2 + ',' + reTitleArray[3].Trim() + ',';
+                strAddress2 = strAddress2 + ',' + addSepratedBySpllitArray[3].Trim() + ',';
             }
-            if (reTitleArray.Length > 4)
+            if (addSepratedBySpllitArray.Length > 4)
             {
-                reBFAddr3 = reTitleArray[4].Trim();
+                strAddress3 = addSepratedBySpllitArray[4].Trim();
             }
-            if (reTitleArray.Length > 5)
+            if (addSepratedBySpllitArray.Length > 5)
             {
-                reBFAddr3 = reBFAddr3 + ',' + reTitleArray[5].Trim();
+                strAddress3 = strAddress3 + ',' + addSepratedBySpllitArray[5].Trim();
             }
-            if (reTitleArray.Length > 6)
+            if (addSepratedBySpllitArray.Length > 6)
             {
-                reBFAddr3 = reBFAddr3 + ',' + string.Join(",", reTitleArray.Skip(6).Select(part => part.Trim()));
+                strAddress3 = strAddress3 + ',' + string.Join(",", addSepratedBySpllitArray.Skip(6).Select(part => part.Trim()));
             }
             // With no branch address, the branch name stays empty and both following lines become
             // a single space.
-            if (reBRTitleArray != null && reBRTitleArray.Length > 0)
+            if (branchSepratedBySpllitArray != null && branchSepratedBySpllitArray.Length > 0)
             {
-                reBBrcName = reBRTitleArray[0].Trim();
+                strBrAddress1 = branchSepratedBySpllitArray[0].Trim();
             }
             // A missing part becomes a single space rather than an empty string, so that line's
             // cell still holds text.
-            if (reBRTitleArray != null && reBRTitleArray.Length > 1)
+            if (branchSepratedBySpllitArray != null && branchSepratedBySpllitArray.Length > 1)
             {
-                reBBrcAddr1 = string.IsNullOrEmpty(reBRTitleArray[1]) ? " " : reBRTitleArray[1].Trim();
+                strBrAddress2 = string.IsNullOrEmpty(branchSepratedBySpllitArray[1]) ? " " : branchSepratedBySpllitArray[1].Trim();
             }
             else
             {
-                reBBrcAddr1 = " ";
+                strBrAddress2 = " ";
             }
-            if (reBRTitleArray != null && reBRTitleArray.Length > 2)
+            if (branchSepratedBySpllitArray != null && branchSepratedBySpllitArray.Length > 2)
             {
-                reBBrcAddr2 = reBRTitleArray[2].Trim();
+                strBrAddress3 = branchSepratedBySpllitArray[2].Trim();
             }
             else
             {
-                reBBrcAddr2 = " ";
+                strBrAddress3 = " ";
             }
-            string filename = string.Empty;
-            // Every call writes to the session's file. FileMode.Create overwrites the file left by
-            // the session's previous call.
-            filename =  FilePath;
-
-
             // Margins are in points on the 595 by 842 A4 page. The 292 point top margin starts the
             // first table well below the top of the page. A zero bottom margin lets rows run to
             // the page edge.
             Document doc = new Document(PageSize.A4, 10, 10, 292, 0);
 
+            // Every call writes to the session's file. FileMode.Create overwrites the file left by
+            // the session's previous call.
             // The served iTextSharp port leaves the stream open after Close; sharing lets the next call write.
-            PdfWriter pdfWriter = PdfWriter.GetInstance(doc, new FileStream(filename, System.IO.FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
+            PdfWriter.GetInstance(doc, new FileStream(FilePath, System.IO.FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
 
             // Open the document for writing
             doc.Open();
@@ -130,7 +126,7 @@ namespace ASPBankPassbook
             img.ScaleAbsolute(590, 800);  // set the height and width of image
 
             // add the image
-            doc.Add((IElement)img);
+            doc.Add(img);
             
 
             // Failures while adding tables close the file with whatever was written before the
@@ -173,7 +169,7 @@ namespace ASPBankPassbook
                 //Add the single cell to table.
                 table1.AddCell(new PdfPCell(new Phrase("BR. ADDRESS: ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
                 table1.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table1.AddCell(new PdfPCell(new Phrase(Convert.ToString(reBBrcName).ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table1.AddCell(new PdfPCell(new Phrase(Convert.ToString(strBrAddress1).ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
                 table1.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
                 table1.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
                 table1.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
@@ -191,7 +187,7 @@ namespace ASPBankPassbook
                 //Add the single cell to table.
                 table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
                 table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table2.AddCell(new PdfPCell(new Phrase(reBBrcAddr1.ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table2.AddCell(new PdfPCell(new Phrase(strBrAddress2.ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
                 table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
                 table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
                 table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
@@ -207,7 +203,7 @@ namespace ASPBankPassbook
                 //Add the single cell to table.
                 table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
                 table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table3.AddCell(new PdfPCell(new Phrase(reBBrcAddr2.ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table3.AddCell(new PdfPCell(new Phrase(strBrAddress3.ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
                 table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
                 table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
                 table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
@@ -304,7 +300,7 @@ namespace ASPBankPassbook
                 table8.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
                 // The three address lines go in column 6 of the mobile, opened-on and issue-date
                 // rows. These three tables use a wider column 6 of 114 so each address line fits.
-                table8.AddCell(new PdfPCell(new Phrase(Convert.ToString(reBFAddr1), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, Rowspan = 2, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table8.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress1), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, Rowspan = 2, PaddingBottom = 0, HorizontalAlignment = 0 });
 
                 doc.Add(table8);
 
@@ -320,7 +316,7 @@ namespace ASPBankPassbook
                 table9.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.ACOpeningDate), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
                 table9.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
                 table9.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table9.AddCell(new PdfPCell(new Phrase(Convert.ToString(reBFAddr2), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table9.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress2), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
 
                 doc.Add(table9);
                 PdfPTable table10 = new PdfPTable(6);
@@ -335,7 +331,7 @@ namespace ASPBankPassbook
                 table10.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.PassbookIssueDate), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
                 table10.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
                 table10.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table10.AddCell(new PdfPCell(new Phrase(Convert.ToString(reBFAddr3), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table10.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress3), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
 
                 doc.Add(table10);
                 PdfPTable table11 = new PdfPTable(6);

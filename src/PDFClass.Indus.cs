@@ -83,20 +83,18 @@ namespace ASPBankPassbook
             if (arrayBranchAdd != null && arrayBranchAdd.Length > 2)
             { BranchAdd_3 = arrayBranchAdd[2].Trim(); }
 
-            string outputFileName = string.Empty;
-            // Every call of a session writes the session's file, and FileMode.Create truncates it,
-            // so the file holds only the session's most recent passbook. The path is not
-            // returned, so the caller reads it from FilePath.
-            outputFileName = FilePath;
             // A4 is 595 x 842 pt. Left and right margins of 10 leave 575 pt for the tables. The
             // 310 pt top margin makes flowing content start at y = 842 - 310 = 532, leaving the
             // band above it for the absolutely placed images. The bottom margin is 0, so rows can
             // run down to the page edge.
             iTextSharp.text.Document doc = new Document(PageSize.A4, 10f, 10f, 310f, 0);
-            // GetInstance attaches the writer to doc. The variable is not used again, but the call
-            // must come before doc.Open or nothing reaches the file.
+            // GetInstance attaches a writer to doc. The call must come before doc.Open or nothing
+            // reaches the file.
+            // Every call of a session writes the session's file, and FileMode.Create truncates it,
+            // so the file holds only the session's most recent passbook. The path is not
+            // returned, so the caller reads it from FilePath.
             // The served iTextSharp port leaves the stream open after Close; sharing lets the next call write.
-            PdfWriter writer = PdfWriter.GetInstance(doc, new FileStream(outputFileName, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
+            PdfWriter.GetInstance(doc, new FileStream(FilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             doc.Open();
             // Image coordinates are in points from the bottom-left corner and do not move the
             // table flow. This logo sits at y = 335, inside the area the tables flow through. Both

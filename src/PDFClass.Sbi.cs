@@ -48,8 +48,6 @@ namespace ASPBankPassbook
             { address3 = address3 + ", " + arrAddress1[5].Trim(); }
             if (arrAddress1.Length > 6)
             { address3 = address3 + ", " + string.Join(", ", arrAddress1.Skip(6).Select(part => part.Trim())); }
-            String folderPath = string.Empty;
-            folderPath = FilePath;
             // The usable width is A4's 595 points minus the two 10-point side margins, which is
             // 575 points. All table widths below are fractions of that. Content starts 260 points
             // below the top of the 842-point page, and the bottom margin is zero.
@@ -59,7 +57,7 @@ namespace ASPBankPassbook
             // session's file from its previous call. The stream is opened before the try block,
             // so a failure to open the file reaches the caller directly.
             // The served iTextSharp port leaves the stream open after Close; sharing lets the next call write.
-            PdfWriter.GetInstance(document, new FileStream(folderPath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
+            PdfWriter.GetInstance(document, new FileStream(FilePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite));
             document.Open();
             try
             {
