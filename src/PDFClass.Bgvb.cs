@@ -144,19 +144,18 @@ namespace ASPBankPassbook
                 subParaTableBR.WidthPercentage = 100;
                 // Every row table gets exactly six cells, because iText does not write an
                 // incomplete last row. Adding or removing a cell without changing the column count
-                // loses that row. HorizontalAlignment 0, 1 and 2 are left, center and right.
-                // Border = 0 prints the text with no cell lines.
-                subParaTableBR.AddCell(new PdfPCell(new Phrase("BRANCH NAME: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTableBR.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                // loses that row.
+                subParaTableBR.AddCell(new PdfPCell(new Phrase("BRANCH NAME: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTableBR.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 // Courier is monospaced, so at 10pt each character is 6pt wide. Column 2, at about
                 // 141pt less 4pt of side padding, holds about 22 characters. A longer branch name
                 // wraps and makes this row taller.
                 subParaTableBR.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.BranchName).ToUpper() + "",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 subParaTableBR.AddCell(new PdfPCell(new Phrase("IFSC CODE: " + entity.IFSCCode.ToUpper() + "     ()",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTableBR.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                subParaTableBR.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTableBR.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                subParaTableBR.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 // Each row is its own one-row table. The top-to-bottom order on the page is the
                 // order of these doc.Add calls.
                 doc.Add(subParaTableBR);
@@ -168,13 +167,13 @@ namespace ASPBankPassbook
                 float[] widths = new float[] { 30f, 0f, 55f, 30f, 5f, 105f };
                 subParaTable.SetWidths(widths);
                 subParaTable.WidthPercentage = 100;
-                subParaTable.AddCell(new PdfPCell(new Phrase("BR. ADDRESS: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable.AddCell(new PdfPCell(new Phrase("BR. ADDRESS: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable.AddCell(new PdfPCell(new Phrase(Convert.ToString(strBrAddress1).ToUpper() + "",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                subParaTable.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                subParaTable.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                subParaTable.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                subParaTable.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable);
                 ////////// End Branch Address Title v1////
 
@@ -184,13 +183,13 @@ namespace ASPBankPassbook
                 float[] widths3 = new float[] { 30f, 0f, 55f, 30f, 5f, 105f };
                 subParaTable3.SetWidths(widths3);
                 subParaTable3.WidthPercentage = 100;
-                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable3.AddCell(new PdfPCell(new Phrase(strBrAddress2.ToUpper() + "",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                subParaTable3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable3);
                 //////////End Branch Address Details2 v1////
 
@@ -199,13 +198,13 @@ namespace ASPBankPassbook
                 float[] widths4 = new float[] { 30f, 0f, 55f, 30f, 5f, 105f };
                 subParaTable4.SetWidths(widths4);
                 subParaTable4.WidthPercentage = 100;
-                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable4.AddCell(new PdfPCell(new Phrase(strBrAddress3.ToUpper() + "",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                subParaTable4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable4);
                 //////////End Branch Address Details3v1////
 
@@ -214,16 +213,16 @@ namespace ASPBankPassbook
                 float[] widths5 = new float[] { 30f, 0f, 55f, 90f, 0f, 50f };
                 subParaTable5.SetWidths(widths5);
                 subParaTable5.WidthPercentage = 100;
-                subParaTable5.AddCell(new PdfPCell(new Phrase("BR. EMAIL  :", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable5.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable5.AddCell(new PdfPCell(new Phrase("BR. EMAIL  :", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable5.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable5.AddCell(new PdfPCell(new Phrase("",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 // The negative top padding lifts the MICR text 2pt relative to the rest of this
                 // row.
                 subParaTable5.AddCell(new PdfPCell(new Phrase("MICR CODE: " + entity.MICRCode.ToUpper(),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = -2, HorizontalAlignment = 0 });
-                subParaTable5.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                subParaTable5.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = -2, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable5.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                subParaTable5.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable5);
                 ////////// End Branch Email & MICRCODE v1////
 
@@ -232,14 +231,14 @@ namespace ASPBankPassbook
                 float[] widths6 = new float[] { 30f, 0f, 55f, 90f, 0f, 50f };
                 subParaTable6.SetWidths(widths6);
                 subParaTable6.WidthPercentage = 100;
-                subParaTable6.AddCell(new PdfPCell(new Phrase("CUSTOMER ID: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable6.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable6.AddCell(new PdfPCell(new Phrase("CUSTOMER ID: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable6.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable6.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.CustomerId),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 subParaTable6.AddCell(new PdfPCell(new Phrase("ACC. HOLDER : " + Convert.ToString(entity.CustomerName),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable6.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                subParaTable6.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable6.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                subParaTable6.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable6);
                 ////////// End Customer ID v1////
 
@@ -248,14 +247,14 @@ namespace ASPBankPassbook
                 float[] widths7 = new float[] { 30f, 0f, 55f, 90f, 0f, 50f };
                 subParaTable7.SetWidths(widths7);
                 subParaTable7.WidthPercentage = 100;
-                subParaTable7.AddCell(new PdfPCell(new Phrase("ACCOUNT NO.: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable7.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable7.AddCell(new PdfPCell(new Phrase("ACCOUNT NO.: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable7.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable7.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.AccountNumber),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 subParaTable7.AddCell(new PdfPCell(new Phrase("JOINT HOLDER:",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable7.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                subParaTable7.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable7.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                subParaTable7.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable7);
                 ////////// End Account No/Joint Holder v1////
 
@@ -264,17 +263,17 @@ namespace ASPBankPassbook
                 float[] widths8 = new float[] { 30f, 0f, 55f, 90f, 0f, 50f };
                 subParaTable8.SetWidths(widths8);
                 subParaTable8.WidthPercentage = 100;
-                subParaTable8.AddCell(new PdfPCell(new Phrase("PAN NUMBER : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable8.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable8.AddCell(new PdfPCell(new Phrase("PAN NUMBER : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable8.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable8.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.PANNumber),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 // The name after "CUST ADD." is SpouseName only when Gender is FEMALE in any
                 // letter case, MaritalStatus is exactly "MARRIED" (case-sensitive) and SpouseName
                 // is non-empty. Otherwise SDWHO is shown. A null Gender throws here.
                 subParaTable8.AddCell(new PdfPCell(new Phrase("CUST ADD.  " + ((entity.Gender.ToUpper() == "FEMALE" && entity.MaritalStatus == "MARRIED" && !string.IsNullOrEmpty(entity.SpouseName)) ? Convert.ToString(entity.SpouseName) : Convert.ToString(entity.SDWHO)),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable8.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                subParaTable8.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable8.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                subParaTable8.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable8);
                 ////////// End Pan no./Custadd v1////
 
@@ -285,16 +284,16 @@ namespace ASPBankPassbook
                 float[] widths9 = new float[] { 30f, 0f, 55f, 26f, 0f, 114f };
                 subParaTable9.SetWidths(widths9);
                 subParaTable9.WidthPercentage = 100;
-                subParaTable9.AddCell(new PdfPCell(new Phrase("MOBILE NO. : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable9.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable9.AddCell(new PdfPCell(new Phrase("MOBILE NO. : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable9.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable9.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.MobileNumber),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable9.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                subParaTable9.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable9.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                subParaTable9.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 // The three customer-address rows sit in column 5 of the mobile, opened-on and
                 // issue-date rows, one split address row each.
                 subParaTable9.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress1),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, Rowspan = 2, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, Rowspan = 2, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable9);
                 ////////// End Mobile Numb./block of custadd v1////
 
@@ -303,14 +302,14 @@ namespace ASPBankPassbook
                 float[] widths10 = new float[] { 30f, 0f, 55f, 26f, 0f, 114f };
                 subParaTable10.SetWidths(widths10);
                 subParaTable10.WidthPercentage = 100;
-                subParaTable10.AddCell(new PdfPCell(new Phrase("OPENED ON  : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable10.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable10.AddCell(new PdfPCell(new Phrase("OPENED ON  : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable10.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable10.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.ACOpeningDate),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable10.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                subParaTable10.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable10.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                subParaTable10.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable10.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress2),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable10);
                 ////////// End Mobile Numb.Blank/block of custadd v1////
 
@@ -319,14 +318,14 @@ namespace ASPBankPassbook
                 float[] widths11 = new float[] { 30f, 0f, 55f, 26f, 0f, 114f };
                 subParaTable11.SetWidths(widths11);
                 subParaTable11.WidthPercentage = 100;
-                subParaTable11.AddCell(new PdfPCell(new Phrase("ISSUE DATE : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable11.AddCell(new PdfPCell(new Phrase("ISSUE DATE : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable11.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.PassbookIssueDate),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                subParaTable11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                subParaTable11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable11.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress3),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable11);
                 ////////// End Issue date/block of custadd v1  ////
 
@@ -335,14 +334,14 @@ namespace ASPBankPassbook
                 float[] widths13 = new float[] { 30f, 0f, 55f, 35f, 0f, 105f };
                 subParaTable13.SetWidths(widths13);
                 subParaTable13.WidthPercentage = 100;
-                subParaTable13.AddCell(new PdfPCell(new Phrase("OPERATED BY: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable13.AddCell(new PdfPCell(new Phrase("OPERATED BY: ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable13.AddCell(new PdfPCell(new Phrase("SELF",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                subParaTable13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                subParaTable13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable13.AddCell(new PdfPCell(new Phrase("",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable13);
                 ////////// End Employee ID/block of custadd v1////
 
@@ -353,14 +352,14 @@ namespace ASPBankPassbook
                 float[] widths14 = new float[] { 30f, 0f, 65f, 20f, 5f, 105f };
                 subParaTable14.SetWidths(widths14);
                 subParaTable14.WidthPercentage = 100;
-                subParaTable14.AddCell(new PdfPCell(new Phrase("NOMINEE    : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable14.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable14.AddCell(new PdfPCell(new Phrase("NOMINEE    : ", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable14.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable14.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.NomineeName),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable14.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                subParaTable14.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable14.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                subParaTable14.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable14.AddCell(new PdfPCell(new Phrase("",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 doc.Add(subParaTable14);
                 ////////// End Nominee Name/block of custadd v1////
 
@@ -369,18 +368,18 @@ namespace ASPBankPassbook
                 float[] widths15 = new float[] { 30f, 0f, 50f, 35f, 5f, 105f };
                 subParaTable15.SetWidths(widths15);
                 subParaTable15.WidthPercentage = 100;
-                subParaTable15.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                subParaTable15.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                subParaTable15.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                subParaTable15.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 subParaTable15.AddCell(new PdfPCell(new Phrase("",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 subParaTable15.AddCell(new PdfPCell(new Phrase("",
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                subParaTable15.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                subParaTable15.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 // The opening balance is the fixed text "0.00" followed by the issue date. It is
                 // right-aligned with 2pt of right padding, and the 30pt top padding drops it well
                 // below the nominee row.
                 subParaTable15.AddCell(new PdfPCell(new Phrase("0.00 " + Convert.ToString(entity.PassbookIssueDate),
-                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = 30, PaddingRight = 2, HorizontalAlignment = 2 });
+                     new Font(Font.FontFamily.COURIER, 10, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = 30, PaddingRight = 2, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
                 doc.Add(subParaTable15);
                 ////////// End Balance/block of custadd v1////
                 doc.Close();

@@ -150,13 +150,13 @@ namespace ASPBankPassbook
 
 
                 //Add the single cell to table.
-                table.AddCell(new PdfPCell(new Phrase("BRANCH NAME: ", new Font( 0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table.AddCell(new PdfPCell(new Phrase("", new Font( 0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.BranchName).ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table.AddCell(new PdfPCell(new Phrase("BRANCH NAME: ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.BranchName).ToUpper(), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 // IFSCCode must not be null, since ToUpper is called on it.
-                table.AddCell(new PdfPCell(new Phrase("IFSC CODE: " + entity.IFSCCode.ToUpper()  + "     ()", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table.AddCell(new PdfPCell(new Phrase("IFSC CODE: " + entity.IFSCCode.ToUpper()  + "     ()", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 
                     doc.Add(table);
                 PdfPTable table1 = new PdfPTable(6);
@@ -167,12 +167,12 @@ namespace ASPBankPassbook
 
 
                 //Add the single cell to table.
-                table1.AddCell(new PdfPCell(new Phrase("BR. ADDRESS: ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table1.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table1.AddCell(new PdfPCell(new Phrase(Convert.ToString(strBrAddress1).ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table1.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                table1.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table1.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table1.AddCell(new PdfPCell(new Phrase("BR. ADDRESS: ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table1.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table1.AddCell(new PdfPCell(new Phrase(Convert.ToString(strBrAddress1).ToUpper(), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table1.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                table1.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table1.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 
                 doc.Add(table1);
                 // Lines for branch address parts 1 and 2 leave the label column blank, so they
@@ -185,12 +185,12 @@ namespace ASPBankPassbook
 
 
                 //Add the single cell to table.
-                table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table2.AddCell(new PdfPCell(new Phrase(strBrAddress2.ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table2.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table2.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table2.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table2.AddCell(new PdfPCell(new Phrase(strBrAddress2.ToUpper(), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table2.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                table2.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table2.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 
                 doc.Add(table2);
                 PdfPTable table3 = new PdfPTable(6);
@@ -201,12 +201,12 @@ namespace ASPBankPassbook
 
 
                 //Add the single cell to table.
-                table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table3.AddCell(new PdfPCell(new Phrase(strBrAddress3.ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table3.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table3.AddCell(new PdfPCell(new Phrase(strBrAddress3.ToUpper(), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                table3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table3.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 
                 doc.Add(table3);
                 PdfPTable table4 = new PdfPTable(6);
@@ -218,14 +218,14 @@ namespace ASPBankPassbook
                 
 
                 //Add the single cell to table.
-                table4.AddCell(new PdfPCell(new Phrase("BR. EMAIL  :", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table4.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table4.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table4.AddCell(new PdfPCell(new Phrase("BR. EMAIL  :", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 // MICRCode must not be null. The negative top padding moves this text 2 points up
                 // within its cell.
-                table4.AddCell(new PdfPCell(new Phrase("MICR CODE: "+entity.MICRCode.ToUpper(), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = -2, HorizontalAlignment = 0 });
-                table4.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table4.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table4.AddCell(new PdfPCell(new Phrase("MICR CODE: "+entity.MICRCode.ToUpper(), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = -2, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table4.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 
                 doc.Add(table4);
 
@@ -237,12 +237,12 @@ namespace ASPBankPassbook
 
 
                 //Add the single cell to table.
-                table5.AddCell(new PdfPCell(new Phrase("CUSTOMER ID: ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table5.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table5.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.CustomerId), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table5.AddCell(new PdfPCell(new Phrase("ACC. HOLDER : " + Convert.ToString(entity.CustomerName), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table5.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table5.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table5.AddCell(new PdfPCell(new Phrase("CUSTOMER ID: ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table5.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table5.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.CustomerId), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table5.AddCell(new PdfPCell(new Phrase("ACC. HOLDER : " + Convert.ToString(entity.CustomerName), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table5.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table5.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 
                 doc.Add(table5);
 
@@ -254,13 +254,13 @@ namespace ASPBankPassbook
 
 
                 //Add the single cell to table.
-                table6.AddCell(new PdfPCell(new Phrase("ACCOUNT NO.: ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table6.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table6.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.AccountNumber), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table6.AddCell(new PdfPCell(new Phrase("ACCOUNT NO.: ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table6.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table6.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.AccountNumber), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 // Only the label is printed. No joint holder value is filled in.
-                table6.AddCell(new PdfPCell(new Phrase("JOINT HOLDER:", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table6.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table6.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table6.AddCell(new PdfPCell(new Phrase("JOINT HOLDER:", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table6.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table6.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 
                 doc.Add(table6);
                 
@@ -272,16 +272,16 @@ namespace ASPBankPassbook
                 
                 
                 //Add the single cell to table.
-                table7.AddCell(new PdfPCell(new Phrase("PAN NUMBER : ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table7.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table7.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.PANNumber), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table7.AddCell(new PdfPCell(new Phrase("PAN NUMBER : ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table7.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table7.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.PANNumber), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 // The spouse name is shown only when Gender, upper-cased, is "FEMALE",
                 // MaritalStatus is exactly "MARRIED", and a spouse name is given. Otherwise SDWHO
                 // is shown. Gender must not be null.
                 table7.AddCell(new PdfPCell(new Phrase("CUST ADD.  " + (entity.Gender.ToUpper() == "FEMALE" && entity.MaritalStatus == "MARRIED" 
-                    && !string.IsNullOrEmpty(entity.SpouseName) ? Convert.ToString(entity.SpouseName) : Convert.ToString(entity.SDWHO)),new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table7.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table7.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                    && !string.IsNullOrEmpty(entity.SpouseName) ? Convert.ToString(entity.SpouseName) : Convert.ToString(entity.SDWHO)),new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table7.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table7.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 
                 doc.Add(table7);
                 
@@ -293,14 +293,14 @@ namespace ASPBankPassbook
                 table8.WidthPercentage = 100;
 
                 //Add the single cell to table.
-                table8.AddCell(new PdfPCell(new Phrase("MOBILE NO. : ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table8.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table8.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.MobileNumber), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table8.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                table8.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                table8.AddCell(new PdfPCell(new Phrase("MOBILE NO. : ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table8.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table8.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.MobileNumber), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table8.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                table8.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 // The three address lines go in column 6 of the mobile, opened-on and issue-date
                 // rows. These three tables use a wider column 6 of 114 so each address line fits.
-                table8.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress1), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, Rowspan = 2, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table8.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress1), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, Rowspan = 2, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 doc.Add(table8);
 
@@ -311,12 +311,12 @@ namespace ASPBankPassbook
                 table9.WidthPercentage = 100;
 
                 //Add the single cell to table.
-                table9.AddCell(new PdfPCell(new Phrase("OPENED ON  : ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table9.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table9.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.ACOpeningDate), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table9.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                table9.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table9.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress2), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table9.AddCell(new PdfPCell(new Phrase("OPENED ON  : ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table9.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table9.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.ACOpeningDate), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table9.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                table9.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table9.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress2), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 doc.Add(table9);
                 PdfPTable table10 = new PdfPTable(6);
@@ -326,12 +326,12 @@ namespace ASPBankPassbook
                 table10.WidthPercentage = 100;
 
                 //Add the single cell to table.
-                table10.AddCell(new PdfPCell(new Phrase("ISSUE DATE : ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table10.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table10.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.PassbookIssueDate), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table10.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                table10.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table10.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress3), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table10.AddCell(new PdfPCell(new Phrase("ISSUE DATE : ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table10.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table10.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.PassbookIssueDate), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table10.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                table10.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table10.AddCell(new PdfPCell(new Phrase(Convert.ToString(strAddress3), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 doc.Add(table10);
                 PdfPTable table11 = new PdfPTable(6);
@@ -342,13 +342,13 @@ namespace ASPBankPassbook
 
 
                 //Add the single cell to table.
-                table11.AddCell(new PdfPCell(new Phrase("OPERATED BY: ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table11.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                table11.AddCell(new PdfPCell(new Phrase("OPERATED BY: ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 // Operated-by is always printed as SELF, whatever is in the entity.
-                table11.AddCell(new PdfPCell(new Phrase("SELF", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table11.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                table11.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table11.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table11.AddCell(new PdfPCell(new Phrase("SELF", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                table11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table11.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 doc.Add(table11);
                 PdfPTable table12 = new PdfPTable(6);
@@ -361,12 +361,12 @@ namespace ASPBankPassbook
 
 
                 //Add the single cell to table.
-                table12.AddCell(new PdfPCell(new Phrase("NOMINEE    : ", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table12.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table12.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.NomineeName), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table12.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                table12.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table12.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                table12.AddCell(new PdfPCell(new Phrase("NOMINEE    : ", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table12.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table12.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.NomineeName), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table12.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                table12.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table12.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
 
                 doc.Add(table12);
@@ -378,14 +378,14 @@ namespace ASPBankPassbook
                 
 
                 //Add the single cell to table.
-                table13.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table13.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                table13.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                table13.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                table13.AddCell(new PdfPCell(new Phrase("", new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                table13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                table13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                table13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                table13.AddCell(new PdfPCell(new Phrase("", new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 // This is the only filled cell of the last line. It is right aligned and pushed 30
                 // points lower than the rows above by its top padding.
-                table13.AddCell(new PdfPCell(new Phrase("0.00 " + Convert.ToString(entity.PassbookIssueDate), new Font(0, 10f, 1, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = 30, PaddingRight = 2, HorizontalAlignment = 2 });
+                table13.AddCell(new PdfPCell(new Phrase("0.00 " + Convert.ToString(entity.PassbookIssueDate), new Font(Font.FontFamily.COURIER, 10f, Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = 30, PaddingRight = 2, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
 
                 doc.Add(table13);
 

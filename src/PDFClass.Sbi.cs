@@ -51,7 +51,7 @@ namespace ASPBankPassbook
             // The usable width is A4's 595 points minus the two 10-point side margins, which is
             // 575 points. All table widths below are fractions of that. Content starts 260 points
             // below the top of the 842-point page, and the bottom margin is zero.
-            Document document = new Document(PageSize.A4, 10, 10, (float)(260), 0);
+            Document document = new Document(PageSize.A4, 10, 10, 260f, 0);
             // The writer must be attached before Open, or the added tables go nowhere. The file
             // name is the session's and FileMode.Create replaces it, so each call overwrites the
             // session's file from its previous call. The stream is opened before the try block,
@@ -72,15 +72,15 @@ namespace ASPBankPassbook
 
                 // Each table must get exactly six cells, one per column, to complete its single
                 // row. The empty phrases hold the columns open so the text lands in the intended
-                // column. HorizontalAlignment values 0, 1 and 2 mean left, centre and right.
-                mainTable1.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable1.AddCell(new PdfPCell(new Phrase("Branch: " + "MAIN BAZAR ROAD", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable1.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                // column.
+                mainTable1.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable1.AddCell(new PdfPCell(new Phrase("Branch: " + "MAIN BAZAR ROAD", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable1.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 // "Code" is right-aligned and the colon is centred, so the label sits against the
                 // colon with the branch code just after it.
-                mainTable1.AddCell(new PdfPCell(new Phrase("Code", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable1.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable1.AddCell(new PdfPCell(new Phrase("61746", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable1.AddCell(new PdfPCell(new Phrase("Code", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable1.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable1.AddCell(new PdfPCell(new Phrase("61746", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable1);
 
@@ -89,12 +89,12 @@ namespace ASPBankPassbook
                 mainTable2.SetWidths(widths2);
                 mainTable2.WidthPercentage = 100;
 
-                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable2.AddCell(new PdfPCell(new Phrase("HOUSE NO.12/34, STATION", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable2.AddCell(new PdfPCell(new Phrase("HOUSE NO.12/34, STATION", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable2.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable2);
 
@@ -103,12 +103,12 @@ namespace ASPBankPassbook
                 mainTable3.SetWidths(widths3);
                 mainTable3.WidthPercentage = 100;
 
-                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable3.AddCell(new PdfPCell(new Phrase("ROAD,", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable3.AddCell(new PdfPCell(new Phrase("ROAD,", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable3.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable3);
 
@@ -117,12 +117,12 @@ namespace ASPBankPassbook
                 mainTable4.SetWidths(widths4);
                 mainTable4.WidthPercentage = 100;
 
-                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable4.AddCell(new PdfPCell(new Phrase("EMAIL:BRANCH.OFFICE@BANK.EXAMPLE", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable4.AddCell(new PdfPCell(new Phrase("EMAIL:BRANCH.OFFICE@BANK.EXAMPLE", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable4.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable4);
 
@@ -135,12 +135,12 @@ namespace ASPBankPassbook
                 mainTable5.SetWidths(widths5);
                 mainTable5.WidthPercentage = 100;
 
-                mainTable5.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable5.AddCell(new PdfPCell(new Phrase("Phone No.: " + "5550100100", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable5.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable5.AddCell(new PdfPCell(new Phrase("Buss. Hrs:" + "10:00:00-16:00:00", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable5.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable5.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable5.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable5.AddCell(new PdfPCell(new Phrase("Phone No.: " + "5550100100", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable5.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable5.AddCell(new PdfPCell(new Phrase("Buss. Hrs:" + "10:00:00-16:00:00", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable5.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable5.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable5);
 
@@ -149,12 +149,12 @@ namespace ASPBankPassbook
                 mainTable6.SetWidths(widths6);
                 mainTable6.WidthPercentage = 100;
 
-                mainTable6.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable6.AddCell(new PdfPCell(new Phrase("IFSC: " + "SBIN0061746", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable6.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable6.AddCell(new PdfPCell(new Phrase("MICR: " + "823002015", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable6.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable6.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable6.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable6.AddCell(new PdfPCell(new Phrase("IFSC: " + "SBIN0061746", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable6.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable6.AddCell(new PdfPCell(new Phrase("MICR: " + "823002015", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable6.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable6.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable6);
 
@@ -170,12 +170,12 @@ namespace ASPBankPassbook
                 // The 20-point top padding opens a gap between the branch header and the customer
                 // block. A row is as tall as its tallest cell, so the 18 points on the right-hand
                 // cells do not shorten it. Their text just starts 2 points higher than "Name".
-                mainTable7.AddCell(new PdfPCell(new Phrase("Name", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = 20, HorizontalAlignment = 0 });
-                mainTable7.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = 20, HorizontalAlignment = 1 });
-                mainTable7.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.CustomerName), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = 20, HorizontalAlignment = 0 });
-                mainTable7.AddCell(new PdfPCell(new Phrase("UID No: " + Convert.ToString(entity.AadharNumber), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = 18, HorizontalAlignment = 0 });
-                mainTable7.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = 18, HorizontalAlignment = 1 });
-                mainTable7.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = 18, HorizontalAlignment = 0 });
+                mainTable7.AddCell(new PdfPCell(new Phrase("Name", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = 20, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable7.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = 20, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable7.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.CustomerName), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = 20, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable7.AddCell(new PdfPCell(new Phrase("UID No: " + Convert.ToString(entity.AadharNumber), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = 18, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable7.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = 18, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable7.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = 18, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable7);
 
@@ -184,16 +184,16 @@ namespace ASPBankPassbook
                 mainTable8.SetWidths(widths8);
                 mainTable8.WidthPercentage = 100;
 
-                mainTable8.AddCell(new PdfPCell(new Phrase("S/D/H/o ", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable8.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                mainTable8.AddCell(new PdfPCell(new Phrase("S/D/H/o ", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable8.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 // Gender must not be null, because ToUpper is called on it. Gender is upper-cased
                 // before the comparison, but MaritalStatus must already be exactly "MARRIED". The
                 // spouse's name is shown only for a married woman whose SpouseName is filled in.
                 // In every other case SDWHO is shown.
-                mainTable8.AddCell(new PdfPCell(new Phrase(entity.Gender.ToUpper() == "FEMALE" && entity.MaritalStatus == "MARRIED" && !string.IsNullOrEmpty(entity.SpouseName) ? Convert.ToString(entity.SpouseName) : Convert.ToString(entity.SDWHO), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable8.AddCell(new PdfPCell(new Phrase("MOP : ", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable8.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable8.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable8.AddCell(new PdfPCell(new Phrase(entity.Gender.ToUpper() == "FEMALE" && entity.MaritalStatus == "MARRIED" && !string.IsNullOrEmpty(entity.SpouseName) ? Convert.ToString(entity.SpouseName) : Convert.ToString(entity.SDWHO), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable8.AddCell(new PdfPCell(new Phrase("MOP : ", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable8.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable8.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
                 document.Add(mainTable8);
 
 
@@ -203,12 +203,12 @@ namespace ASPBankPassbook
                 mainTable9.SetWidths(widths9);
                 mainTable9.WidthPercentage = 100;
 
-                mainTable9.AddCell(new PdfPCell(new Phrase("CIF Number", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable9.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable9.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.CustomerId), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable9.AddCell(new PdfPCell(new Phrase("A/c Opening Dt: " + Convert.ToString(entity.ACOpeningDate), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable9.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable9.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable9.AddCell(new PdfPCell(new Phrase("CIF Number", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable9.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable9.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.CustomerId), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable9.AddCell(new PdfPCell(new Phrase("A/c Opening Dt: " + Convert.ToString(entity.ACOpeningDate), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable9.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable9.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable9);
 
@@ -217,12 +217,12 @@ namespace ASPBankPassbook
                 mainTable10.SetWidths(widths10);
                 mainTable10.WidthPercentage = 100;
 
-                mainTable10.AddCell(new PdfPCell(new Phrase("Account No.", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable10.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable10.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.AccountNumber), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable10.AddCell(new PdfPCell(new Phrase("Nom Reg No: " + "000000012345678", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable10.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable10.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable10.AddCell(new PdfPCell(new Phrase("Account No.", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable10.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable10.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.AccountNumber), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable10.AddCell(new PdfPCell(new Phrase("Nom Reg No: " + "000000012345678", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable10.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable10.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable10);
 
@@ -231,12 +231,12 @@ namespace ASPBankPassbook
                 mainTable11.SetWidths(widths11);
                 mainTable11.WidthPercentage = 100;
 
-                mainTable11.AddCell(new PdfPCell(new Phrase("A/c Type", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable11.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable11.AddCell(new PdfPCell(new Phrase("REGULAR SAVING BANK ACCOUNT", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable11.AddCell(new PdfPCell(new Phrase("Customer's PAN:" + Convert.ToString(entity.PANNumber), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable11.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable11.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, Rowspan = 2, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable11.AddCell(new PdfPCell(new Phrase("A/c Type", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable11.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable11.AddCell(new PdfPCell(new Phrase("REGULAR SAVING BANK ACCOUNT", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable11.AddCell(new PdfPCell(new Phrase("Customer's PAN:" + Convert.ToString(entity.PANNumber), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable11.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable11.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, Rowspan = 2, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable11);
 
@@ -245,12 +245,12 @@ namespace ASPBankPassbook
                 mainTable12.SetWidths(widths12);
                 mainTable12.WidthPercentage = 100;
 
-                mainTable12.AddCell(new PdfPCell(new Phrase("Address", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable12.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable12.AddCell(new PdfPCell(new Phrase(address1, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable12.AddCell(new PdfPCell(new Phrase("Date of Issue:" + Convert.ToString(entity.PassbookIssueDate), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable12.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable12.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable12.AddCell(new PdfPCell(new Phrase("Address", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable12.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable12.AddCell(new PdfPCell(new Phrase(address1, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable12.AddCell(new PdfPCell(new Phrase("Date of Issue:" + Convert.ToString(entity.PassbookIssueDate), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable12.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable12.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
 
                 document.Add(mainTable12);
@@ -262,12 +262,12 @@ namespace ASPBankPassbook
 
                 // The label and colon cells are left empty so the second address line sits
                 // directly under the first, in the value column.
-                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable13.AddCell(new PdfPCell(new Phrase(address2, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable13.AddCell(new PdfPCell(new Phrase(address2, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable13.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
 
                 document.Add(mainTable13);
@@ -279,12 +279,12 @@ namespace ASPBankPassbook
                 mainTable14.WidthPercentage = 100;
 
                 // This row is the third address line, indented the same way as the second.
-                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable14.AddCell(new PdfPCell(new Phrase(address3, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable14.AddCell(new PdfPCell(new Phrase(address3, new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable14.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
 
                 document.Add(mainTable14);
@@ -295,12 +295,12 @@ namespace ASPBankPassbook
                 mainTable15.SetWidths(widths15);
                 mainTable15.WidthPercentage = 100;
 
-                mainTable15.AddCell(new PdfPCell(new Phrase("Phone No.", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable15.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable15.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.MobileNumber), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable15.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable15.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable15.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable15.AddCell(new PdfPCell(new Phrase("Phone No.", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable15.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable15.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.MobileNumber), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable15.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable15.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable15.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable15);
 
@@ -309,12 +309,12 @@ namespace ASPBankPassbook
                 mainTable16.SetWidths(widths16);
                 mainTable16.WidthPercentage = 100;
 
-                mainTable16.AddCell(new PdfPCell(new Phrase("Email", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable16.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable16.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable16.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable16.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable16.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable16.AddCell(new PdfPCell(new Phrase("Email", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable16.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable16.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable16.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable16.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable16.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable16);
                 PdfPTable mainTable17 = new PdfPTable(6);
@@ -326,12 +326,12 @@ namespace ASPBankPassbook
                 mainTable17.SetWidths(widths17);
                 mainTable17.WidthPercentage = 100;
 
-                mainTable17.AddCell(new PdfPCell(new Phrase("D.O.B.(If Minor)", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable17.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable17.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.DOB), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable17.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable17.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable17.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
+                mainTable17.AddCell(new PdfPCell(new Phrase("D.O.B.(If Minor)", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable17.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable17.AddCell(new PdfPCell(new Phrase(Convert.ToString(entity.DOB), new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable17.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable17.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable17.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
 
                 document.Add(mainTable17);
 
@@ -340,14 +340,14 @@ namespace ASPBankPassbook
                 mainTable18.SetWidths(widths18);
                 mainTable18.WidthPercentage = 100;
 
-                mainTable18.AddCell(new PdfPCell(new Phrase("PPO Number", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable18.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
-                mainTable18.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 0 });
-                mainTable18.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 2 });
-                mainTable18.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, HorizontalAlignment = 1 });
+                mainTable18.AddCell(new PdfPCell(new Phrase("PPO Number", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable18.AddCell(new PdfPCell(new Phrase(":", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
+                mainTable18.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_LEFT });
+                mainTable18.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
+                mainTable18.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, HorizontalAlignment = PdfPCell.ALIGN_CENTER });
                 // The 30-point top padding on this empty cell makes the last row taller, which
                 // adds blank space below the PPO line.
-                mainTable18.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, (float)(9.0), iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = 0, PaddingBottom = 0, PaddingTop = 30, HorizontalAlignment = 2 });
+                mainTable18.AddCell(new PdfPCell(new Phrase("", new iTextSharp.text.Font(iTextSharp.text.Font.FontFamily.COURIER, 9f, iTextSharp.text.Font.BOLD, BaseColor.BLACK))) { Border = Rectangle.NO_BORDER, PaddingBottom = 0, PaddingTop = 30, HorizontalAlignment = PdfPCell.ALIGN_RIGHT });
 
                 document.Add(mainTable18);
 
