@@ -133,7 +133,7 @@ namespace ASPBankPassbook
 
             if (Convert.ToString(e.CommandName) == "AccountInfo")
             {
-                int index = Convert.ToInt32(((e.CommandSource as LinkButton).NamingContainer as GridViewRow).RowIndex);
+                int index = ((e.CommandSource as LinkButton).NamingContainer as GridViewRow).RowIndex;
                 GridViewRow row = gv_AccountDetails.Rows[index];
 
                 txtCustName.Text = (row.FindControl("lblDtlCustName") as LinkButton).Text;
@@ -249,7 +249,7 @@ namespace ASPBankPassbook
                 {
                     return;
                 }
-                int index = Convert.ToInt32(((e.CommandSource as LinkButton).NamingContainer as GridViewRow).RowIndex);
+                int index = ((e.CommandSource as LinkButton).NamingContainer as GridViewRow).RowIndex;
                 GridViewRow row = gv_AccountDetails.Rows[index];
                 hdnAccountId.Value = (row.FindControl("lblDtlId") as Label).Text;
                 account.Id = Convert.ToInt32((row.FindControl("lblDtlId") as Label).Text);
@@ -304,7 +304,7 @@ namespace ASPBankPassbook
                 {
                     return;
                 }
-                int index = Convert.ToInt32(((e.CommandSource as LinkButton).NamingContainer as GridViewRow).RowIndex);
+                int index = ((e.CommandSource as LinkButton).NamingContainer as GridViewRow).RowIndex;
                 GridViewRow row = gv_AccountDetails.Rows[index];
                 account.Id = Convert.ToInt32((row.FindControl("lblDtlId") as Label).Text);
                 account.CustomerName = (row.FindControl("lblDtlCustName") as LinkButton).Text;

@@ -384,7 +384,7 @@ namespace ASPBankPassbook
                 ////////// End Balance/block of custadd v1////
                 doc.Close();
             }
-            catch (Exception ex)
+            catch
             {
                 // The file is closed with whatever rows were added before the failure, and the
                 // failure goes on to the caller.

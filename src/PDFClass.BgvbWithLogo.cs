@@ -392,7 +392,7 @@ namespace ASPBankPassbook
                 // Closing the document also closes the PdfWriter and the FileStream it writes to.
                 doc.Close();
             }
-            catch (Exception ex)
+            catch
             {
                 doc.Close();
                 throw;

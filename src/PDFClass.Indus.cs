@@ -850,7 +850,7 @@ namespace ASPBankPassbook
                 doc.Close();
 
             }
-            catch (Exception ex)
+            catch
             {
                 {
                     doc.Close();

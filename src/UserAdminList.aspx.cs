@@ -65,18 +65,18 @@ namespace ASPBankPassbook
                 int RowIndex = Convert.ToInt32(e.CommandArgument);
                 GridViewRow row = gv_UserAdminList.Rows[RowIndex];
 
-                infoEntity.UserName = ((LinkButton)row.FindControl("lblDtlUserName") as LinkButton).Text;
-                infoEntity.FirstName = ((LinkButton)row.FindControl("lblDtlFirstName") as LinkButton).Text;
-                infoEntity.LastName = ((Label)row.FindControl("lblDtlLastName") as Label).Text;
-                infoEntity.MobileNumber = ((Label)row.FindControl("lblDtlMobileNumber") as Label).Text;
-                infoEntity.EmailId = ((Label)row.FindControl("lblDtlEmailId") as Label).Text;
-                infoEntity.IsBlock = Convert.ToBoolean(((Label)row.FindControl("lblDtlIsBlock") as Label).Text);
-                infoEntity.ExpiredDate = Convert.ToDateTime(((Label)row.FindControl("lblDtlExpiredDate") as Label).Text);
-                infoEntity.BankPrint = ((Label)row.FindControl("lblDtlBankPrint") as Label).Text;
-                infoEntity.Password = ((Label)row.FindControl("lblDtlPassword") as Label).Text;
-                infoEntity.ExtraCondition = Convert.ToInt32(((Label)row.FindControl("lblDtlExtraCondition") as Label).Text);
+                infoEntity.UserName = (row.FindControl("lblDtlUserName") as LinkButton).Text;
+                infoEntity.FirstName = (row.FindControl("lblDtlFirstName") as LinkButton).Text;
+                infoEntity.LastName = (row.FindControl("lblDtlLastName") as Label).Text;
+                infoEntity.MobileNumber = (row.FindControl("lblDtlMobileNumber") as Label).Text;
+                infoEntity.EmailId = (row.FindControl("lblDtlEmailId") as Label).Text;
+                infoEntity.IsBlock = Convert.ToBoolean((row.FindControl("lblDtlIsBlock") as Label).Text);
+                infoEntity.ExpiredDate = Convert.ToDateTime((row.FindControl("lblDtlExpiredDate") as Label).Text);
+                infoEntity.BankPrint = (row.FindControl("lblDtlBankPrint") as Label).Text;
+                infoEntity.Password = (row.FindControl("lblDtlPassword") as Label).Text;
+                infoEntity.ExtraCondition = Convert.ToInt32((row.FindControl("lblDtlExtraCondition") as Label).Text);
 
-                infoEntity.Id = Convert.ToInt32(((Label)row.FindControl("lblDtlId") as Label).Text);
+                infoEntity.Id = Convert.ToInt32((row.FindControl("lblDtlId") as Label).Text);
 
 
                 Session["userDtl"] = infoEntity;

@@ -138,7 +138,7 @@ public class UtilitiesClass
             new System.Data.SqlClient.SqlParameter("@id", System.Data.SqlDbType.BigInt){ Value=accountId}
         };
 
-        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[Account_Delete]", CommandType.StoredProcedure, (System.Data.IDbDataParameter[])parms);
+        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[Account_Delete]", CommandType.StoredProcedure, parms);
     }
 
     public int ApprovePayment(string UserName)
@@ -148,7 +148,7 @@ public class UtilitiesClass
             new System.Data.SqlClient.SqlParameter("@userName", System.Data.SqlDbType.VarChar){ Value=UserName}
         };
 
-        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[UserPayment_Approve]", CommandType.StoredProcedure, (System.Data.IDbDataParameter[])parms);
+        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[UserPayment_Approve]", CommandType.StoredProcedure, parms);
     }
 
     public int UserPaymentApproveDeleteData(int paymentId)
@@ -158,7 +158,7 @@ public class UtilitiesClass
             new System.Data.SqlClient.SqlParameter("@id", System.Data.SqlDbType.Int){ Value=paymentId}
         };
 
-        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[UserPayment_Delete]", CommandType.StoredProcedure, (System.Data.IDbDataParameter[])parms);
+        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[UserPayment_Delete]", CommandType.StoredProcedure, parms);
     }
 
     public DataSet GetAnnouncementList()
@@ -252,7 +252,7 @@ public class UtilitiesClass
             new System.Data.SqlClient.SqlParameter("@id", System.Data.SqlDbType.BigInt){ Value=userId}
         };
 
-        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_Delete]", CommandType.StoredProcedure, (System.Data.IDbDataParameter[])parms);
+        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_Delete]", CommandType.StoredProcedure, parms);
     }
 
     public int UserChangePassword(string UserName, string OldPassword, string ConfirmPassword)
@@ -264,7 +264,7 @@ public class UtilitiesClass
             new System.Data.SqlClient.SqlParameter("@ConfirmPassword", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(ConfirmPassword)}
         };
 
-        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_ChangePassword]", CommandType.StoredProcedure, (System.Data.IDbDataParameter[])parms);
+        return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_ChangePassword]", CommandType.StoredProcedure, parms);
     }
 
 	public int ApproveUserData(long userId,string userName)
@@ -274,7 +274,7 @@ public class UtilitiesClass
 			new System.Data.SqlClient.SqlParameter("@userName", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(userName)},
 			new System.Data.SqlClient.SqlParameter("@id", System.Data.SqlDbType.BigInt){ Value=userId}
 		};
-		return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_Approve]", CommandType.StoredProcedure, (System.Data.IDbDataParameter[])parms);
+		return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_Approve]", CommandType.StoredProcedure, parms);
 	}
 
 	public DataSet ValidateForgetPassword(string UserName, string MobileNumber, string EmailId)
@@ -297,7 +297,7 @@ public class UtilitiesClass
 			new System.Data.SqlClient.SqlParameter("@EmailId", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(EmailId)},
 			new System.Data.SqlClient.SqlParameter("@Password", System.Data.SqlDbType.VarChar){ Value=CommonModule.DBNullValueorStringIfNotNull(Password)}
 		};
-		return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_ForgetPasswordReset]", CommandType.StoredProcedure, (System.Data.IDbDataParameter[])parms);
+		return MCPG.CCA.BLL.DataAccess.DBFactory.GetHelper().ExecuteNonQuery("[sybedex].[User_ForgetPasswordReset]", CommandType.StoredProcedure, parms);
 	}
 
 	public int InsertUpdatePayment(PaymentEntity entity)
