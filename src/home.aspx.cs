@@ -26,8 +26,8 @@ namespace ASPBankPassbook
                     TotalActiveCount.Text = Convert.ToString(((UserEntity)Session["userInfo"]).TotalActiveAccount);
                     TotalDeactiveCount.Text = Convert.ToString(((UserEntity)Session["userInfo"]).TotalDeactiveAccount);
                     pnlCountBlock.Visible = true;
-                    lblActiveUser.Text = Convert.ToString(((UserEntity)Session["userInfo"]).TotalUser);
-                    lblRejectUser.Text = Convert.ToString(((UserEntity)Session["userInfo"]).TotalActiveUser);
+                    lblTotalUser.Text = Convert.ToString(((UserEntity)Session["userInfo"]).TotalUser);
+                    lblActiveUser.Text = Convert.ToString(((UserEntity)Session["userInfo"]).TotalActiveUser);
                     lblExpiredUser.Text = Convert.ToString(((UserEntity)Session["userInfo"]).TotalDeactiveUser);
                 }
                 else

@@ -10,8 +10,8 @@ namespace ASPBankPassbook
         protected Label TotalActiveCount;
         protected Label TotalDeactiveCount;
         protected Panel pnlCountBlock;
+        protected Label lblTotalUser;
         protected Label lblActiveUser;
-        protected Label lblRejectUser;
         protected Label lblExpiredUser;
     }
 }
