@@ -40,10 +40,11 @@ namespace ASPBankPassbook
             entity.Address = entity.Address + ", " + entity.CustDist.ToUpper() + ", " + entity.CustState.ToUpper() + ", INDIA PIN-" + entity.PinCode;
             if (!string.IsNullOrEmpty(entity.Address))
             {
-                // Line 27 always appends text, so Address is never empty here and this array is
-                // always set. The unguarded Length checks below rely on that. Example: Address "A,
-                // B", CustDist "d", CustState "s" and PinCode "123" give "A, B, D, S, INDIA
-                // PIN-123", which splits into "A", " B", " D", " S" and " INDIA PIN-123".
+                // The address line above always appends text, so Address is never empty here and
+                // this array is always set. The unguarded Length checks below rely on that.
+                // Example: Address "A, B", CustDist "d", CustState "s" and PinCode "123" give "A,
+                // B, D, S, INDIA PIN-123", which splits into "A", " B", " D", " S" and " INDIA
+                // PIN-123".
                 arrayCustAddress = Convert.ToString(entity.Address).Split(',');
             }
             if (!string.IsNullOrEmpty(entity.BranchAddress))

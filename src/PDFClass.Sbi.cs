@@ -20,8 +20,8 @@ namespace ASPBankPassbook
             // same object appends district, state and PIN code a second time. A null part becomes
             // empty text in the concatenation and leaves an empty segment between two commas.
             entity.Address = entity.Address + ", " + entity.CustDist + ", " + entity.CustState + ", " + entity.PinCode;
-            // Line 22 always adds three ", " separators, so Address is never empty here and the
-            // split always runs. That is why arrAddress1 below is never null.
+            // The line above always adds three ", " separators, so Address is never empty here
+            // and the split always runs. That is why arrAddress1 below is never null.
             if (!string.IsNullOrEmpty(entity.Address))
             {
                 // Each comma starts a new element, and the spaces inside a part stay. For example,
