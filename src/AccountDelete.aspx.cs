@@ -78,10 +78,9 @@ namespace ASPBankPassbook
         {
             if (Convert.ToString(e.CommandName) == "AccountInfo")
             {
-                int index;
                 // RowIndex counts rows on the current grid page, which matches
                 // gv_AccountDetails.Rows.
-                index = ((GridViewRow)((LinkButton)e.CommandSource).NamingContainer).RowIndex;
+                int index = ((GridViewRow)((LinkButton)e.CommandSource).NamingContainer).RowIndex;
 
                 GridViewRow row = gv_AccountDetails.Rows[index];
                 // Name and account number are LinkButtons; the other fields are Labels. A
@@ -99,11 +98,9 @@ namespace ASPBankPassbook
                 txtDOB.Text = (row.FindControl("lblDtlDOB") as Label).Text;
                 txtAddress.Text = (row.FindControl("lblDtlAddress") as Label).Text;
                 txtPinCode.Text = (row.FindControl("lblDtlPinCode") as Label).Text;
-                string marstatus = (row.FindControl("lblDtlMaritalStatus") as Label).Text;
                 // The value must match an item in the list, or ASP.NET throws.
-                ddlMaritalStatus.SelectedValue = marstatus;
-                string custState = (row.FindControl("lblDtlCustState") as Label).Text;
-                ddlState.SelectedValue = custState;
+                ddlMaritalStatus.SelectedValue = (row.FindControl("lblDtlMaritalStatus") as Label).Text;
+                ddlState.SelectedValue = (row.FindControl("lblDtlCustState") as Label).Text;
                 ScriptManager.RegisterStartupScript(this, this.GetType(), "Pop", "ShowPopup();", true);
             }
         }

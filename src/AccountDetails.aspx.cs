@@ -153,13 +153,9 @@ namespace ASPBankPassbook
                 txtSpouseName.Text = (row.FindControl("lblDtlSpouseName") as Label).Text;
                 txtSpouceAadharNo.Text = (row.FindControl("lblDtlSpouceAadharNo") as Label).Text;
                 
-                var maritalStatus = (row.FindControl("lblDtlMaritalStatus") as Label).Text;
+                ddlMaritalStatus.SelectedValue = (row.FindControl("lblDtlMaritalStatus") as Label).Text;
 
-                ddlMaritalStatus.SelectedValue = maritalStatus;
-
-                var custState = (row.FindControl("lblDtlCustState") as Label).Text;
-
-                txtCustState.Text = custState;
+                txtCustState.Text = (row.FindControl("lblDtlCustState") as Label).Text;
 
                 hdnAccountId.Value = (row.FindControl("lblDtlId") as Label).Text;
 
@@ -402,9 +398,8 @@ namespace ASPBankPassbook
 
                 return true;
             }
-            catch (Exception ex)
+            catch
             {
-                string error = ex.Message;
                 return false;
             }
         }

@@ -131,8 +131,7 @@ namespace ASPBankPassbook
                 objCustomer.IFSCCode = ((UserEntity)Session["userInfo"]).IFSCCode;
                 objCustomer.MICRCode = ((UserEntity)Session["userInfo"]).MICRCode;
                 objCustomer.BankPrint = ((UserEntity)Session["userInfo"]).BankPrint;
-                int result = 0;
-                result = objUtil.InsertUpdateAccount(objCustomer);
+                int result = objUtil.InsertUpdateAccount(objCustomer);
                 if (result > 0)
                 {
                     hdnAccountId.Value = Convert.ToString(result);

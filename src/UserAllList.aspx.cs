@@ -73,8 +73,7 @@ namespace ASPBankPassbook
                     txtEmailId.Text = (gvrow.FindControl("lblDtlEmailId") as Label).Text;
                     chkIsBlock.Checked = Convert.ToBoolean((gvrow.FindControl("lblDtlIsBlock") as Label).Text);
                     txtExpiredDate.Text = (gvrow.FindControl("lblDtlExpiredDate") as Label).Text;
-                    String IsBankPrint = (gvrow.FindControl("lblDtlBankPrint") as Label).Text;
-                    ddlBankPrint.SelectedValue = IsBankPrint;
+                    ddlBankPrint.SelectedValue = (gvrow.FindControl("lblDtlBankPrint") as Label).Text;
                     txtPassword.Text = (gvrow.FindControl("lblDtlPassword") as Label).Text;
                     hdnUserId.Value = (gvrow.FindControl("lblDtlId") as Label).Text;
                     btnSubmit.Visible = false;
@@ -106,8 +105,7 @@ namespace ASPBankPassbook
             {
                 int UserId = Convert.ToInt32(e.CommandArgument);
                 UtilitiesClass objdal = new UtilitiesClass();
-                int x = objdal.DeleteUserData(UserId);
-                if (x > 0)
+                if (objdal.DeleteUserData(UserId) > 0)
                 {
                     populateGrid(string.Empty);
                     Response.Redirect("UserAllList.aspx");

@@ -61,8 +61,7 @@ namespace ASPBankPassbook
                 txtMobileNumber.Text = (gvrow.FindControl("lblDtlMobileNumber") as Label).Text;
                 txtEmailId.Text = (gvrow.FindControl("lblDtlEmailId") as Label).Text;                
                 txtExpiredDate.Text = (gvrow.FindControl("lblDtlExpiredDate") as Label).Text;
-                String IsBankPrint =(gvrow.FindControl("lblDtlBankPrint") as Label).Text;
-                ddlBankPrint.SelectedValue = IsBankPrint;
+                ddlBankPrint.SelectedValue = (gvrow.FindControl("lblDtlBankPrint") as Label).Text;
                 txtPassword.Text = (gvrow.FindControl("lblDtlPassword") as Label).Text;
                 hdnUserId.Value = (gvrow.FindControl("lblDtlId") as Label).Text;
 
@@ -73,8 +72,7 @@ namespace ASPBankPassbook
             {
                 int UserId = Convert.ToInt32(e.CommandArgument);
                 UtilitiesClass objdal = new UtilitiesClass();
-                int x = objdal.ApproveUserData(UserId, ((UserEntity)Session["userInfo"]).UserName);
-                if (x > 0)
+                if (objdal.ApproveUserData(UserId, ((UserEntity)Session["userInfo"]).UserName) > 0)
                 {
                     populateGrid(string.Empty);
                     Response.Redirect("UserApproval.aspx");
@@ -88,8 +86,7 @@ namespace ASPBankPassbook
             {
                 int UserId = Convert.ToInt32(e.CommandArgument);
                 UtilitiesClass objdal = new UtilitiesClass();
-                int x = objdal.DeleteUserData(UserId);
-                if (x > 0)
+                if (objdal.DeleteUserData(UserId) > 0)
                 {
                     populateGrid(string.Empty);
                     Response.Redirect("UserApproval.aspx");

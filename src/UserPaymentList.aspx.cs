@@ -87,10 +87,8 @@ namespace ASPBankPassbook
         }
         public string dateConvert(string dt)
         {
-            string currentDate = dt;
-            string[] dtSplit = currentDate.Split('-');
-            string currentDt = dtSplit[2] + "-" + dtSplit[1] + "-" + dtSplit[0];
-            return currentDt;
+            string[] dtSplit = dt.Split('-');
+            return dtSplit[2] + "-" + dtSplit[1] + "-" + dtSplit[0];
         }
     }
 }

@@ -56,9 +56,7 @@ namespace ASPBankPassbook
                 txtMobileNumber.Text = ((Label)selRow.FindControl("lblDtlMobileNumber")).Text;
                 txtEmailId.Text = ((Label)selRow.FindControl("lblDtlEmailId")).Text;
                 txtExpiredDate.Text = ((Label)selRow.FindControl("lblDtlExpiredDate")).Text;
-                string bankPrint = ((Label)selRow.FindControl("lblDtlBankPrint")).Text;
-
-                ddlBankPrint.SelectedValue = bankPrint;
+                ddlBankPrint.SelectedValue = ((Label)selRow.FindControl("lblDtlBankPrint")).Text;
                 txtPassword.Text = ((Label)selRow.FindControl("lblDtlPassword")).Text;
                 hdnUserId.Value = ((Label)selRow.FindControl("lblDtlId")).Text;
 
